@@ -1,0 +1,15 @@
+using WL.Transmission.EventsArguments;
+using WL.Helpers;
+
+namespace Beldazo.Dataframes {
+   /// <summary>
+   /// Empty base type for logger commands; BufferedCommand derives from it.
+   /// </summary>
+   public class Command {
+      #region Constructors
+
+      public Command() { }
+
+      #endregion Constructors
+   }
+}

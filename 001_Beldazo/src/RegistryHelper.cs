@@ -1,0 +1,45 @@
+using Microsoft.Win32;
+
+class RegistryHelper {
+  /// <summary>
+  /// The value goes into HKEY_CURRENT_USER\Software\&lt;spezProgramName&gt;; the program key is
+  /// created if missing.
+  /// </summary>
+  public static void WriteToRegistry(object spezKeyValue, string spezKeyName, string spezProgramName) {
+    RegistryKey regLocalMachineKey = Registry.CurrentUser;
+    RegistryKey swKey = regLocalMachineKey.OpenSubKey("Software", true);
+    RegistryKey softwareKey = swKey.CreateSubKey(spezProgramName);
+    softwareKey.SetValue(spezKeyName, spezKeyValue);
+    softwareKey.Close();
+    swKey.Close();
+  }
+
+  /// <summary>
+  /// The name is looked up directly under HKEY_CURRENT_USER, not under Software.
+  /// </summary>
+  public static bool Exists(string spezKeyName) {
+    RegistryKey regLocalMachineKey = Registry.CurrentUser;
+    var sKey = regLocalMachineKey.OpenSubKey(spezKeyName);
+    if (sKey != null) return true;
+    return false;
+  }
+
+  /// <summary>
+  /// Gives -1 when the program key is missing, because GetValue then throws on the null key; a
+  /// missing value gives null.
+  /// </summary>
+  public static object ReadFromRegistry(string spezKeyName, string spezProgramName) {
+    RegistryKey regLocalMachineKey = Registry.CurrentUser;
+    RegistryKey sKey = regLocalMachineKey.OpenSubKey("SOFTWARE\\" + spezProgramName + "\\");
+
+    object returnValue = -1;
+    try {
+      returnValue = sKey.GetValue(spezKeyName);
+    } catch {
+      return -1;
+    }
+
+    sKey.Close();
+    return returnValue;
+  }
+}

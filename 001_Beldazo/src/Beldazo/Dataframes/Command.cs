@@ -1,6 +1,3 @@
-using WL.Transmission.EventsArguments;
-using WL.Helpers;
-
 namespace Beldazo.Dataframes {
    /// <summary>
    /// Empty base type for logger commands; BufferedCommand derives from it.

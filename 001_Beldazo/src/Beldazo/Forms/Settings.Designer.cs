@@ -4,6 +4,8 @@ using System.Windows.Forms;
 using Beldazo.ErrorMessages;
 using Beldazo.Helpers;
 using Beldazo.LanguageFormatter;
+using ErrorMessageGenerator = Beldazo.ErrorMessages.ErrorMessageGenerator;
+using UILanguageFormatter = Beldazo.LanguageFormatter.UILanguageFormatter;
 using System.IO.Ports;
 
 namespace Beldazo.Forms {

@@ -16,16 +16,16 @@ namespace Beldazo.Helpers {
         }
 
         public static void SaveComportSettings(string spezProgramName, string spezPortName, int spezBaudrate) {
-            RegistryHelper.WriteToRegistry(spezPortName, "Portname", spezProgramName);
-            RegistryHelper.WriteToRegistry(spezBaudrate, "Baudrate", spezProgramName);
+            global::RegistryHelper.WriteToRegistry(spezPortName, "Portname", spezProgramName);
+            global::RegistryHelper.WriteToRegistry(spezBaudrate, "Baudrate", spezProgramName);
         }
 
         public static void LoadComportSettings(SerialPort spezSerialPort, string spezProgramName) {
             object returnValue;
-            returnValue = RegistryHelper.ReadFromRegistry("Portname", spezProgramName);
+            returnValue = global::RegistryHelper.ReadFromRegistry("Portname", spezProgramName);
             // The type checks skip a missing or -1 result, so the port keeps its current settings.
             if (returnValue is string) spezSerialPort.PortName = (string) returnValue;
-            returnValue = RegistryHelper.ReadFromRegistry("Baudrate", spezProgramName);
+            returnValue = global::RegistryHelper.ReadFromRegistry("Baudrate", spezProgramName);
             // The baud rate was written as an int, so it reads back boxed as an int.
             if (returnValue is int && ((int) returnValue != -1)) spezSerialPort.BaudRate = ((int) returnValue);
 

@@ -14,14 +14,14 @@ namespace QUAVABEX.CustomControls
     /// stays null until set.
     /// </summary>
     [Serializable]
-    public class CheckedItemChagedEventArgs : EventArgs
+    public class CheckedValueChangedEventArgs : EventArgs
     {
         private Boolean fAnstAktualisieren;
         private string fStringEigenschaft;
         private Boolean m_Value;
 
 
-        public CheckedItemChagedEventArgs(Boolean pAnstAktualisieren, Boolean pValue)
+        public CheckedValueChangedEventArgs(Boolean pAnstAktualisieren, Boolean pValue)
         {
             fAnstAktualisieren = pAnstAktualisieren;
             m_Value = pValue;

@@ -785,11 +785,7 @@ namespace Beldazo.LanguageFormatter
                         Beldazo.Forms.FormSettings myFormSettings = (Beldazo.Forms.FormSettings)spezControl;
                         myFormSettings.Text = "Settings";
 
-                        // English looks up "labelComport" while German looks up "labelComPort".
-                        // FindControl matches case-sensitively, so only the spelling that equals
-                        // the designer name gets the text; the other silently writes to the
-                        // placeholder.
-                        FindControl("labelComport", currentControls).Text = "Com Port:";
+                        FindControl("labelComPort", currentControls).Text = "Com Port:";
                         FindControl("labelBaudrate", currentControls).Text = "Baudrate:";
                         FindControl("labelLanguage", currentControls).Text = "Language:";
                         FindControl("labelDateTimePcSync", currentControls).Text = "Sync. Date Time";
@@ -1011,9 +1007,7 @@ namespace Beldazo.LanguageFormatter
         /// Returns the first control in the list whose Name matches exactly, comparing
         /// case-sensitively. When no control matches, it returns a new detached Control with a red
         /// background instead of null. Callers can therefore set .Text on any name without a null
-        /// check, and a missing name changes nothing on screen. Because the match is
-        /// case-sensitive, "labelComport" and "labelComPort" are different names, so only one of
-        /// the two spellings used by the language branches can match a given control.
+        /// check, and a missing name changes nothing on screen. The match is case-sensitive.
         /// </summary>
         private static Control FindControl(String spezName, List<Control> spezControls)
         {

@@ -858,6 +858,8 @@ namespace QUAVABEX.CustomControls
 			this.listBoxView.TabIndex = 9;
 			this.listBoxView.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.listBoxView_DrawItem);
 			this.listBoxView.MeasureItem += new System.Windows.Forms.MeasureItemEventHandler(this.listBoxView_MeasureItem);
+			this.listBoxView.MouseDown += new System.Windows.Forms.MouseEventHandler(this.listBoxView_MouseDown);
+			this.listBoxView.MouseUp += new System.Windows.Forms.MouseEventHandler(this.listBoxView_MouseUp);
 			// 
 			// btnInvertChecked
 			// 

@@ -3,7 +3,7 @@
 # of their own, and ends with a line "N passed, N failed".
 set -uo pipefail
 cd "$(dirname "$0")/.."
-dotnet build tests/Beldazo.Tests.csproj -nologo -v quiet || exit 1
+dotnet build 002_QUAVABEX/example/QuavabexExample.csproj -nologo -v quiet && dotnet build tests/Beldazo.Tests.csproj -nologo -v quiet || exit 1
 packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')
 log=$(mktemp)
 HOME=$(mktemp -d) MONO_VISUAL_STYLES=gtkplus xvfb-run -a -s "-screen 0 1024x768x24" \

@@ -5,8 +5,6 @@ using QUAVABEX.CustomControls;
 using System;
 using System.IO;
 using System.Linq;
-using System.Windows.Forms;
-using Stubs;
 using Xunit;
 using TextfileProtocol = Beldazo.Helpers.TextfileProtocol;
 
@@ -31,7 +29,7 @@ namespace Beldazo.Tests
         [Fact]
         public void IndexTableGivesOneRowPerLoggedBlock()
         {
-            using (Gauge gauge = new Gauge())
+            using (new Gauge())
             {
                 RecordingUCDm01 control = new RecordingUCDm01();
                 control.Click("buttonOpen");
@@ -94,7 +92,7 @@ namespace Beldazo.Tests
         [Fact]
         public void NothingCheckedGivesAHintAndReadsNothing()
         {
-            using (Gauge gauge = new Gauge())
+            using (new Gauge())
             {
                 RecordingUCDm01 control = new RecordingUCDm01();
                 control.Click("buttonOpen");

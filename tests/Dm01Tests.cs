@@ -1,8 +1,6 @@
-using Beldazo.Datalogger;
 using Beldazo.ErrorMessages;
 using Beldazo.LanguageFormatter;
 using Beldazo.PressureDevices;
-using QUAVABEX.CustomControls;
 using System;
 using System.IO;
 using System.Linq;
@@ -10,7 +8,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using Stubs;
 using Xunit;
-using TextfileProtocol = Beldazo.Helpers.TextfileProtocol;
 
 namespace Beldazo.Tests
 {
@@ -24,7 +21,7 @@ namespace Beldazo.Tests
             messages = new ErrorMessageGenerator();
         }
 
-        private static RecordingUCDm01 Open(Gauge spezGauge)
+        private static RecordingUCDm01 Open()
         {
             RecordingUCDm01 control = new RecordingUCDm01();
             control.Click("buttonOpen");
@@ -39,9 +36,9 @@ namespace Beldazo.Tests
         [Fact]
         public void OpenChecksTheGaugeAndCloseClosesIt()
         {
-            using (Gauge gauge = new Gauge())
+            using (new Gauge())
             {
-                RecordingUCDm01 control = Open(gauge);
+                RecordingUCDm01 control = Open();
                 Assert.True(control.Dm01.ComPort.IsOpen);
                 Assert.True(control.Find<Button>("ButtonClose").Enabled);
                 Assert.False(control.Find<Button>("buttonOpen").Enabled);
@@ -78,7 +75,7 @@ namespace Beldazo.Tests
             using (Gauge gauge = new Gauge())
             {
                 gauge.Patch(address, first, second);
-                RecordingUCDm01 control = Open(gauge);
+                RecordingUCDm01 control = Open();
                 Assert.Equal(new[] { address == Dm01Gauge.ADR_FIRMWARE ? messages.FirmwareVersion : messages.WrongDeviceConntected }, control.Messages);
                 Assert.False(control.Dm01.ComPort.IsOpen);
                 control.Host.Dispose();
@@ -90,7 +87,7 @@ namespace Beldazo.Tests
         {
             using (Gauge gauge = new Gauge())
             {
-                RecordingUCDm01 control = Open(gauge);
+                RecordingUCDm01 control = Open();
                 Assert.Equal("12345678", Text(control, "labelSerialNumberDeviceValue"));
                 Assert.Equal("87654321", Text(control, "labelSerialNumberTransmitterValue"));
                 Assert.Equal("0 ... 16 bar", Text(control, "labelPressureRangeValue"));
@@ -111,9 +108,9 @@ namespace Beldazo.Tests
         [Fact]
         public void RefreshShowsPressureAndTemperatureWithUnits()
         {
-            using (Gauge gauge = new Gauge())
+            using (new Gauge())
             {
-                RecordingUCDm01 control = Open(gauge);
+                RecordingUCDm01 control = Open();
                 control.Click("buttonRefresh");
                 Assert.Equal(5.ToString("0.000") + " bar", Text(control, "labelCurrentPressure"));
                 Assert.Equal(23.ToString("0.0") + " °C", Text(control, "labelCurrentTemperature"));
@@ -129,7 +126,7 @@ namespace Beldazo.Tests
             using (Gauge gauge = new Gauge())
             {
                 gauge.Patch(Dm01Gauge.ADR_FIRMWARE, 2, minor);
-                RecordingUCDm01 control = Open(gauge);
+                RecordingUCDm01 control = Open();
                 control.Click("buttonReadMenuSettings");
                 Assert.Empty(control.Messages);
                 Assert.Equal(UILanguageFormatter.ShortDateForMaskedTextBox(new DateTime(2026, 12, 14)), Text(control, "maskedTextBoxDate"));
@@ -149,7 +146,7 @@ namespace Beldazo.Tests
         {
             using (Gauge gauge = new Gauge())
             {
-                RecordingUCDm01 control = Open(gauge);
+                RecordingUCDm01 control = Open();
                 control.Click("buttonReadMenuSettings");
                 control.Find<ComboBox>("comboBoxUnitPressure").SelectedIndex = 2;
                 control.Find<ComboBox>("comboBoxMeasurementRate").SelectedIndex = 3;
@@ -178,7 +175,7 @@ namespace Beldazo.Tests
         {
             using (Gauge gauge = new Gauge())
             {
-                RecordingUCDm01 control = Open(gauge);
+                RecordingUCDm01 control = Open();
                 byte[] image = File.ReadAllBytes(gauge.ImagePath);
                 Action<string, string, Action> check = (name, message, change) =>
                 {
@@ -203,7 +200,7 @@ namespace Beldazo.Tests
             using (Gauge gauge = new Gauge())
             {
                 RegistryHelper.WriteToRegistry(true, "checkBoxSyncDateTime", Gauge.PROGRAM_KEY);
-                RecordingUCDm01 control = Open(gauge);
+                RecordingUCDm01 control = Open();
                 control.Click("buttonReadMenuSettings");
                 DateTime before = DateTime.Now;
                 control.Click("buttonWriteMenuSettings");
@@ -221,7 +218,7 @@ namespace Beldazo.Tests
         {
             using (Gauge gauge = new Gauge())
             {
-                RecordingUCDm01 control = Open(gauge);
+                RecordingUCDm01 control = Open();
                 control.Click("buttonReadMenuSettings");
                 control.Find<ComboBox>("comboBoxDeleteLoggedValues").SelectedIndex = 1;
                 control.Answer = answer;
@@ -235,9 +232,9 @@ namespace Beldazo.Tests
         [Fact]
         public void SetZeroAndResetZero()
         {
-            using (Gauge gauge = new Gauge())
+            using (new Gauge())
             {
-                RecordingUCDm01 control = Open(gauge);
+                RecordingUCDm01 control = Open();
                 control.Click("buttonSetOffsetZero");
                 control.Click("buttonRefresh");
                 Assert.Equal(0.ToString("0.000") + " bar", Text(control, "labelCurrentPressure"));
@@ -253,7 +250,7 @@ namespace Beldazo.Tests
         {
             using (Gauge gauge = new Gauge())
             {
-                RecordingUCDm01 control = Open(gauge);
+                RecordingUCDm01 control = Open();
                 TextBox unit = control.Find<TextBox>("textBoxUserUnit");
                 TextBox factor = control.Find<TextBox>("textBoxFactorUserUnit");
                 control.Click("buttonReadUserUnit");

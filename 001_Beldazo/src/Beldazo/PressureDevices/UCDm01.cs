@@ -152,22 +152,25 @@ namespace Beldazo.PressureDevices
             {
                 try
                 {
-                    double firmwareVersion = 0;
                     if (dm01.ReadDeviceIdentification() != DEVICE_IDENTIFICATION)
                     {
                         ShowMessage(errorMessageGenerator.WrongDeviceConntected, errorMessageGenerator.Error, MessageBoxButtons.OK);
                         dm01.CloseComPort();
                     }
-                    else if ((firmwareVersion = Convert.ToDouble(dm01.ReadFirmwareVersion())) < 2.0)
-                    {
-                        ShowMessage(errorMessageGenerator.FirmwareVersion, errorMessageGenerator.Error, MessageBoxButtons.OK);
-                        dm01.CloseComPort();
-                    }
                     else
                     {
-                        UILanguageFormatter.FirmwareVersion = firmwareVersion;
-                        CorrectFirmwareVersionDifferences();
-                        ReadCommonData();
+                        double firmwareVersion = Convert.ToDouble(dm01.ReadFirmwareVersion());
+                        if (firmwareVersion < 2.0)
+                        {
+                            ShowMessage(errorMessageGenerator.FirmwareVersion, errorMessageGenerator.Error, MessageBoxButtons.OK);
+                            dm01.CloseComPort();
+                        }
+                        else
+                        {
+                            UILanguageFormatter.FirmwareVersion = firmwareVersion;
+                            CorrectFirmwareVersionDifferences();
+                            ReadCommonData();
+                        }
                     }
                 }
                 catch (Exception ex)

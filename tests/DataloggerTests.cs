@@ -104,25 +104,37 @@ namespace Beldazo.Tests
         }
 
         [Fact]
-        public void CancelStopsTheDownloadAndWritesNothing()
+        public void CancelInTheReadingOrInTheFileDialogWritesNothing()
         {
+            string directory = Environment.CurrentDirectory;
             using (Gauge gauge = new Gauge())
+            using (ModalDialogs dialogs = new ModalDialogs())
             {
-                RecordingUCDm01 control = new RecordingUCDm01();
-                control.Click("buttonOpen");
-                ListBoxItem[] rows = ReadIndexTable(control);
-                rows[0].IsChecked = true;
-                int frames = 0;
-                control.Dm01.ComPort.DataReceived += delegate
+                try
                 {
-                    if (++frames == 2)
-                        control.Click("buttonCancelReadingDatalogger");
-                };
-                using (new ModalDialogs())
+                    Environment.CurrentDirectory = gauge.Folder;
+                    RecordingUCDm01 control = new RecordingUCDm01();
+                    control.Click("buttonOpen");
+                    ReadIndexTable(control)[0].IsChecked = true;
                     control.Click("buttonReadListboxItems");
-                Assert.Equal(2, frames);
-                Assert.Empty(Directory.GetFiles(gauge.Folder, "*.csv"));
-                control.Host.Dispose();
+                    Assert.Single(dialogs.Titles);
+
+                    int frames = 0;
+                    control.Dm01.ComPort.DataReceived += delegate
+                    {
+                        if (++frames == 2)
+                            control.Click("buttonCancelReadingDatalogger");
+                    };
+                    control.Click("buttonReadListboxItems");
+                    Assert.Equal(2, frames);
+                    Assert.Single(dialogs.Titles);
+                    Assert.Empty(Directory.GetFiles(gauge.Folder, "*.csv"));
+                    control.Host.Dispose();
+                }
+                finally
+                {
+                    Environment.CurrentDirectory = directory;
+                }
             }
         }
     }

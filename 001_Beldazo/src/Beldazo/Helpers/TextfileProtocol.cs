@@ -40,11 +40,11 @@ namespace Beldazo.Helpers {
          fileDlg.Filter = "CSV File|*.csv";
          fileDlg.Title = spezTitle;
          fileDlg.FileName = spezFilename;
-         fileDlg.ShowDialog(spezOwnerForm);
-         this.filename = fileDlg.FileName;
-
-         if (fileDlg.FileName != "")
+         // A cancelled dialog keeps the preset file name, so its result decides.
+         if (fileDlg.ShowDialog(spezOwnerForm) == DialogResult.OK) {
+            this.filename = fileDlg.FileName;
             streamWriter = new StreamWriter(fileDlg.OpenFile());
+         }
       }
 
       public TextfileProtocol(string spezFilename) {

@@ -364,10 +364,9 @@ namespace Beldazo.PressureDevices
                 for (int i = 0; i < entries.Length; i++)
                 {
                     DataloggerTableEntry entry = entries[i];
-                    int count = dm01.ConvertDataloggerAddressToIndex(entry.EndAddress) - dm01.ConvertDataloggerAddressToIndex(entry.StartAddress) + 1;
                     ListBoxItem item = new ListBoxItem(false, errorMessageGenerator.Module + " " + (i + 1));
                     item.ColoredTextlist.Add(new ColoredText(errorMessageGenerator.SnModule + " " + entry.SerialNumberModul));
-                    item.ColoredTextlist.Add(new ColoredText(errorMessageGenerator.NumberOfEntries + ": " + count));
+                    item.ColoredTextlist.Add(new ColoredText(errorMessageGenerator.NumberOfEntries + ": " + RecordCount(entry)));
                     item.ColoredTextlist.Add(new ColoredText(errorMessageGenerator.StartDate + entry.StartValue.TimeStamp));
                     item.ColoredTextlist.Add(new ColoredText(errorMessageGenerator.EndDate + entry.EndValue.TimeStamp));
                     item.Tag = entry;
@@ -378,6 +377,14 @@ namespace Beldazo.PressureDevices
             {
                 ShowCommunicationError(ex);
             }
+        }
+
+        /// <summary>
+        /// The records from the entry's start address to its end address, both included.
+        /// </summary>
+        private int RecordCount(DataloggerTableEntry spezEntry)
+        {
+            return dm01.ConvertDataloggerAddressToIndex(spezEntry.EndAddress) - dm01.ConvertDataloggerAddressToIndex(spezEntry.StartAddress) + 1;
         }
 
         private void buttonReadListboxItems_Click(object sender, EventArgs e)
@@ -417,7 +424,7 @@ namespace Beldazo.PressureDevices
                     DataloggerTableEntry entry = (DataloggerTableEntry)item.Tag;
                     DataloggerValues values = new DataloggerValues();
                     quavabexSolidProgressBar.Value = 0;
-                    quavabexSolidProgressBar.Maximum = dm01.ConvertDataloggerAddressToIndex(entry.EndAddress) - dm01.ConvertDataloggerAddressToIndex(entry.StartAddress) + 1;
+                    quavabexSolidProgressBar.Maximum = RecordCount(entry);
                     quavabexSolidProgressBar.Step = 1;
                     for (UInt32 address = entry.StartAddress; address <= entry.EndAddress; address += ClassDm01.DATALOGGER_LENGTH_ENTRY)
                     {

@@ -171,9 +171,9 @@ namespace Beldazo.PressureDevices
             // 
             // labelSerialNumberDeviceValue
             // 
+            this.labelSerialNumberDeviceValue.AutoSize = true;
             this.labelSerialNumberDeviceValue.Location = new System.Drawing.Point(220, 22);
             this.labelSerialNumberDeviceValue.Name = "labelSerialNumberDeviceValue";
-            this.labelSerialNumberDeviceValue.Size = new System.Drawing.Size(390, 13);
             this.labelSerialNumberDeviceValue.TabIndex = 1;
             this.labelSerialNumberDeviceValue.Text = "";
             // 
@@ -187,9 +187,9 @@ namespace Beldazo.PressureDevices
             // 
             // labelSerialNumberTransmitterValue
             // 
+            this.labelSerialNumberTransmitterValue.AutoSize = true;
             this.labelSerialNumberTransmitterValue.Location = new System.Drawing.Point(220, 44);
             this.labelSerialNumberTransmitterValue.Name = "labelSerialNumberTransmitterValue";
-            this.labelSerialNumberTransmitterValue.Size = new System.Drawing.Size(390, 13);
             this.labelSerialNumberTransmitterValue.TabIndex = 3;
             this.labelSerialNumberTransmitterValue.Text = "";
             // 
@@ -203,9 +203,9 @@ namespace Beldazo.PressureDevices
             // 
             // labelPressureRangeValue
             // 
+            this.labelPressureRangeValue.AutoSize = true;
             this.labelPressureRangeValue.Location = new System.Drawing.Point(220, 66);
             this.labelPressureRangeValue.Name = "labelPressureRangeValue";
-            this.labelPressureRangeValue.Size = new System.Drawing.Size(390, 13);
             this.labelPressureRangeValue.TabIndex = 5;
             this.labelPressureRangeValue.Text = "";
             // 
@@ -219,9 +219,9 @@ namespace Beldazo.PressureDevices
             // 
             // labelPressureType
             // 
+            this.labelPressureType.AutoSize = true;
             this.labelPressureType.Location = new System.Drawing.Point(220, 88);
             this.labelPressureType.Name = "labelPressureType";
-            this.labelPressureType.Size = new System.Drawing.Size(390, 13);
             this.labelPressureType.TabIndex = 7;
             this.labelPressureType.Text = "";
             // 
@@ -235,9 +235,9 @@ namespace Beldazo.PressureDevices
             // 
             // labelTemperatureRange
             // 
+            this.labelTemperatureRange.AutoSize = true;
             this.labelTemperatureRange.Location = new System.Drawing.Point(220, 110);
             this.labelTemperatureRange.Name = "labelTemperatureRange";
-            this.labelTemperatureRange.Size = new System.Drawing.Size(390, 13);
             this.labelTemperatureRange.TabIndex = 9;
             this.labelTemperatureRange.Text = "";
             // 
@@ -251,9 +251,9 @@ namespace Beldazo.PressureDevices
             // 
             // labelStoredItems
             // 
+            this.labelStoredItems.AutoSize = true;
             this.labelStoredItems.Location = new System.Drawing.Point(220, 132);
             this.labelStoredItems.Name = "labelStoredItems";
-            this.labelStoredItems.Size = new System.Drawing.Size(390, 13);
             this.labelStoredItems.TabIndex = 11;
             this.labelStoredItems.Text = "";
             // 
@@ -267,9 +267,9 @@ namespace Beldazo.PressureDevices
             // 
             // labelDateOfProduktion
             // 
+            this.labelDateOfProduktion.AutoSize = true;
             this.labelDateOfProduktion.Location = new System.Drawing.Point(220, 154);
             this.labelDateOfProduktion.Name = "labelDateOfProduktion";
-            this.labelDateOfProduktion.Size = new System.Drawing.Size(390, 13);
             this.labelDateOfProduktion.TabIndex = 13;
             this.labelDateOfProduktion.Text = "";
             // 
@@ -307,9 +307,9 @@ namespace Beldazo.PressureDevices
             // 
             // labelCurrentPressure
             // 
+            this.labelCurrentPressure.AutoSize = true;
             this.labelCurrentPressure.Location = new System.Drawing.Point(220, 22);
             this.labelCurrentPressure.Name = "labelCurrentPressure";
-            this.labelCurrentPressure.Size = new System.Drawing.Size(390, 13);
             this.labelCurrentPressure.TabIndex = 1;
             this.labelCurrentPressure.Text = "";
             // 
@@ -323,9 +323,9 @@ namespace Beldazo.PressureDevices
             // 
             // labelCurrentTemperature
             // 
+            this.labelCurrentTemperature.AutoSize = true;
             this.labelCurrentTemperature.Location = new System.Drawing.Point(220, 44);
             this.labelCurrentTemperature.Name = "labelCurrentTemperature";
-            this.labelCurrentTemperature.Size = new System.Drawing.Size(390, 13);
             this.labelCurrentTemperature.TabIndex = 3;
             this.labelCurrentTemperature.Text = "";
             // 

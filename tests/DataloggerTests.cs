@@ -5,6 +5,8 @@ using QUAVABEX.CustomControls;
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 using TextfileProtocol = Beldazo.Helpers.TextfileProtocol;
 
@@ -42,6 +44,25 @@ namespace Beldazo.Tests
                 Assert.Equal("End:  " + new DateTime(2026, 12, 3, 7, 15, 33), rows[2].ColoredTextlist[3].Text);
                 Assert.All(rows, row => Assert.False(row.IsChecked));
                 Assert.Empty(control.Messages);
+                control.Host.Dispose();
+            }
+        }
+
+        [Fact]
+        public void MouseWheelScrollsTheIndexTableToItsLastBlock()
+        {
+            using (new Gauge())
+            {
+                RecordingUCDm01 control = new RecordingUCDm01();
+                control.Click("buttonOpen");
+                control.ShowUserInterfaceConfiguration();
+                ReadIndexTable(control);
+                ListBox list = control.Find<ListBox>("listBoxBase");
+                MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+                for (int turn = 0; turn < 3; turn++)
+                    wndProc.Invoke(list, new object[] { Message.Create(list.Handle, 0x020A, (IntPtr)(-120 << 16), IntPtr.Zero) });
+
+                Assert.Equal(2, list.TopIndex);
                 control.Host.Dispose();
             }
         }

@@ -36,6 +36,7 @@ namespace QUAVABEX.CustomControls
             this.listBoxBase.Dock = System.Windows.Forms.DockStyle.Fill;
             this.listBoxBase.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.listBoxBase.FormattingEnabled = true;
+            this.listBoxBase.IntegralHeight = false;
             this.listBoxBase.Location = new System.Drawing.Point(0, 0);
             this.listBoxBase.Name = "listBoxBase";
             this.listBoxBase.ScrollAlwaysVisible = true;

@@ -202,6 +202,7 @@ namespace QUAVABEX.CustomControls
                 }
 
                 e.ItemHeight = (int)floatTmp;
+                listBoxBase.ItemHeight = Math.Max(listBoxBase.ItemHeight, e.ItemHeight);
             }
         }
         #endregion Event Delegate

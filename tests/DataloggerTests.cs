@@ -5,7 +5,6 @@ using QUAVABEX.CustomControls;
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using TextfileProtocol = Beldazo.Helpers.TextfileProtocol;
@@ -58,9 +57,8 @@ namespace Beldazo.Tests
                 control.ShowUserInterfaceConfiguration();
                 ReadIndexTable(control);
                 ListBox list = control.Find<ListBox>("listBoxBase");
-                MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
                 for (int turn = 0; turn < 3; turn++)
-                    wndProc.Invoke(list, new object[] { Message.Create(list.Handle, 0x020A, (IntPtr)(-120 << 16), IntPtr.Zero) });
+                    WindowMessage.Send(list, 0x020A, (IntPtr)(-120 << 16), IntPtr.Zero);
 
                 Assert.Equal(2, list.TopIndex);
                 control.Host.Dispose();

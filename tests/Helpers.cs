@@ -5,10 +5,24 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace Beldazo.Tests
 {
+    /// <summary>
+    /// Hands a window message to a control as the window system delivers it.
+    /// </summary>
+    public static class WindowMessage
+    {
+        private static readonly MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+
+        public static void Send(Control spezControl, int spezMessage, IntPtr spezWParam, IntPtr spezLParam)
+        {
+            wndProc.Invoke(spezControl, new object[] { Message.Create(spezControl.Handle, spezMessage, spezWParam, spezLParam) });
+        }
+    }
+
     /// <summary>
     /// A copy of the shipped gauge image in a port folder of its own, chosen in the registry as
     /// Settings saves it (English, no PC time).

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using QuavabexDateTimeControl = quavabex::Chart.QuavabexDateTimeControl;
@@ -28,10 +27,9 @@ namespace Beldazo.Tests
         /// </summary>
         private static void Click(Control spezControl, int spezX, int spezY)
         {
-            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
             IntPtr point = (IntPtr)((spezY << 16) | spezX);
-            wndProc.Invoke(spezControl, new object[] { Message.Create(spezControl.Handle, 0x0201, (IntPtr)1, point) });
-            wndProc.Invoke(spezControl, new object[] { Message.Create(spezControl.Handle, 0x0202, IntPtr.Zero, point) });
+            WindowMessage.Send(spezControl, 0x0201, (IntPtr)1, point);
+            WindowMessage.Send(spezControl, 0x0202, IntPtr.Zero, point);
         }
 
         private static T Inner<T>(Control spezControl, string spezName) where T : Control

@@ -137,6 +137,15 @@ namespace Beldazo.Tests
                 Assert.Equal("2 s", Text(control, "comboBoxDampingTime"));
                 Assert.Equal(modes, control.Find<ComboBox>("comboBoxDataloggerMode").Items.Count);
                 Assert.Equal(functions, control.Find<ComboBox>("comboBoxFunctionLeftButton").Items.Count);
+
+                // The last entries chosen, then a gauge of firmware 2.6 opened on the same port
+                control.Find<ComboBox>("comboBoxDataloggerMode").SelectedIndex = modes - 1;
+                control.Find<ComboBox>("comboBoxFunctionLeftButton").SelectedIndex = functions - 1;
+                control.Click("ButtonClose");
+                gauge.Patch(Dm01Gauge.ADR_FIRMWARE, 2, 6);
+                control.Click("buttonOpen");
+                Assert.Empty(control.Messages);
+                Assert.Equal(3, control.Find<ComboBox>("comboBoxDataloggerMode").Items.Count);
                 control.Host.Dispose();
             }
         }

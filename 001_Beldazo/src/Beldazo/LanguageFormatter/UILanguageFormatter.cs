@@ -109,8 +109,8 @@ namespace Beldazo.LanguageFormatter
         /// <summary>
         /// Produces text that fits the mask from ShortDatePatternForMaskedTextBox. Single-letter
         /// sections are padded to two digits, because that mask always reserves two digits for
-        /// them. A "yy" section yields 2 digits while the mask reserves 4, so the text is shorter
-        /// than the mask for such cultures.
+        /// them. A "yy" section yields the year's 4 digits, as "00" pads but never cuts, which
+        /// fills the 4 digits that the mask reserves.
         /// </summary>
         public static String ShortDateForMaskedTextBox(DateTime spezDateTime)
         {
@@ -407,11 +407,10 @@ namespace Beldazo.LanguageFormatter
                             comboBox.Items.Add("Key");
                         }
 
-                        // Setting SelectedIndex outside -1..Count-1 throws
-                        // ArgumentOutOfRangeException. If FirmwareVersion drops below 2.7 while
-                        // index 3 ("Key") is selected, the rebuilt list has only 3 items and this
-                        // assignment throws. A saved index of -1 (nothing selected) is accepted.
-                        comboBox.SelectedIndex = selectedIndex;
+                        // If FirmwareVersion drops below 2.7 while index 3 ("Key") is selected,
+                        // the rebuilt list has only 3 items, so nothing is selected until the
+                        // device settings are read.
+                        comboBox.SelectedIndex = selectedIndex < comboBox.Items.Count ? selectedIndex : -1;
                     }
 
                     if (FindControl("comboBoxFunctionLeftButton", currentControls) is ComboBox)
@@ -427,14 +426,13 @@ namespace Beldazo.LanguageFormatter
                         comboBox.Items.Add("Reset Zero");
 
                         // As with the logger mode, "Log" is appended at index 4 only for firmware
-                        // 2.7 or later. Shrinking the list while index 4 is selected makes line
-                        // 379 throw.
+                        // 2.7 or later.
                         if (FirmwareVersion >= 2.7)
                         {
                             comboBox.Items.Add("Log");
                         }
 
-                        comboBox.SelectedIndex = selectedIndex;
+                        comboBox.SelectedIndex = selectedIndex < comboBox.Items.Count ? selectedIndex : -1;
                     }
 
                     if (FindControl("comboBoxFunctionRightButton", currentControls) is ComboBox)
@@ -454,7 +452,7 @@ namespace Beldazo.LanguageFormatter
                             comboBox.Items.Add("Log");
                         }
 
-                        comboBox.SelectedIndex = selectedIndex;
+                        comboBox.SelectedIndex = selectedIndex < comboBox.Items.Count ? selectedIndex : -1;
                     }
                     break;
 
@@ -476,7 +474,7 @@ namespace Beldazo.LanguageFormatter
                             comboBox.Items.Add("Taste");
                         }
 
-                        comboBox.SelectedIndex = selectedIndex;
+                        comboBox.SelectedIndex = selectedIndex < comboBox.Items.Count ? selectedIndex : -1;
                     }
 
                     if (FindControl("comboBoxFunctionLeftButton", currentControls) is ComboBox)
@@ -496,7 +494,7 @@ namespace Beldazo.LanguageFormatter
                             comboBox.Items.Add("Log");
                         }
 
-                        comboBox.SelectedIndex = selectedIndex;
+                        comboBox.SelectedIndex = selectedIndex < comboBox.Items.Count ? selectedIndex : -1;
                     }
 
                     if (FindControl("comboBoxFunctionRightButton", currentControls) is ComboBox)
@@ -516,7 +514,7 @@ namespace Beldazo.LanguageFormatter
                             comboBox.Items.Add("Log");
                         }
 
-                        comboBox.SelectedIndex = selectedIndex;
+                        comboBox.SelectedIndex = selectedIndex < comboBox.Items.Count ? selectedIndex : -1;
                     }
                     break;
             }

@@ -2,6 +2,7 @@ using Beldazo.ErrorMessages;
 using Beldazo.Forms;
 using Beldazo.LanguageFormatter;
 using Beldazo.PressureDevices;
+using Microsoft.Win32;
 using System.Globalization;
 using System.Linq;
 using System.Threading;
@@ -119,8 +120,13 @@ namespace Beldazo.Tests
             using (Gauge gauge = new Gauge())
             {
                 System.IO.File.Copy(gauge.ImagePath, System.IO.Path.Combine(gauge.Folder, "COM7"));
+                // No baud rate saved yet, as after a first Ok without a port
+                using (RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\" + Gauge.PROGRAM_KEY, true))
+                    key.DeleteValue("Baudrate");
                 using (FormMain form = ShowMain())
                 {
+                    using (FormSettings firstRun = new FormSettings(form))
+                        Assert.Equal("38400", Find<ComboBox>(firstRun, "comboBoxBaudrate").SelectedItem);
                     string[] ports = null;
                     string title = null;
                     using (new ModalDialogs(dialog =>
@@ -139,6 +145,7 @@ namespace Beldazo.Tests
 
                     Assert.Equal(new[] { "COM1", "COM7" }, ports);
                     Assert.Equal("COM7", RegistryHelper.ReadFromRegistry("Portname", Gauge.PROGRAM_KEY));
+                    Assert.Equal(38400, RegistryHelper.ReadFromRegistry("Baudrate", Gauge.PROGRAM_KEY));
                     Assert.Equal("Kommunikation", Find<TabControl>(form, "tabControl1").TabPages[0].Text);
                     Assert.Equal("Einstellungen", title);
                     using (FormSettings reopened = new FormSettings(form))

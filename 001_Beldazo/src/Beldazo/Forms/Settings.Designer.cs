@@ -297,7 +297,9 @@ namespace Beldazo.Forms {
 
          try {
             ComPortHelper.SaveComportSettings("BD SENSORS\\BD|LOG", comboBoxComPort.Items[comboBoxComPort.SelectedIndex].ToString(), baudrate);
-         } catch (Exception) {
+         } catch (Exception ex) {
+            ErrorMessageGenerator error = new ErrorMessageGenerator();
+            MessageBox.Show(ex.Message, error.InputError);
          }
 
          try {
@@ -351,7 +353,7 @@ namespace Beldazo.Forms {
          }
 
          try {
-            int baudrate = (int)RegistryHelper.ReadFromRegistry("Baudrate", "BD SENSORS\\BD|LOG");
+            int baudrate = Convert.ToInt32(RegistryHelper.ReadFromRegistry("Baudrate", "BD SENSORS\\BD|LOG"));
             comboBoxBaudrate.SelectedIndex = comboBoxBaudrate.FindStringExact(baudrate.ToString());
             FormMain spezMain = ((FormMain)this.Owner);
             comboBoxBaudrate.SelectedIndex = comboBoxBaudrate.Items.IndexOf("38400");

@@ -20,7 +20,10 @@ class RegistryHelper {
   public static bool Exists(string spezKeyName) {
     RegistryKey regLocalMachineKey = Registry.CurrentUser;
     var sKey = regLocalMachineKey.OpenSubKey(spezKeyName);
-    if (sKey != null) return true;
+    if (sKey != null) {
+      sKey.Close();
+      return true;
+    }
     return false;
   }
 

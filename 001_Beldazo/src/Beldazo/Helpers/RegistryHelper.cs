@@ -41,9 +41,11 @@ namespace Beldazo.Helpers
         public Boolean Exists(string spezKeyName)
         {
             RegistryKey key = Registry.CurrentUser;
-            // Opens the name directly under HKCU and not under the application key. The opened key
-            // is never closed.
-            object o = key.OpenSubKey(spezKeyName);
+            // Looks for the value under the application key, where WriteToRegistry puts it.
+            RegistryKey quavabex = key.OpenSubKey(@"Software\BD SENSORS\BD|LOG Leakage");
+            object o = quavabex == null ? null : quavabex.GetValue(spezKeyName);
+            if (quavabex != null)
+                quavabex.Close();
 
             if (o != null)
                 return true;
@@ -58,6 +60,7 @@ namespace Beldazo.Helpers
             // Returns null when the application key has never been written, so the next step
             // fails.
             RegistryKey quavabex = software.OpenSubKey(@"BD SENSORS\BD|LOG Leakage", false);
+            software.Close();
 
             // -1 is the fallback result when reading throws. A value name that is missing gives
             // null and not -1.

@@ -293,8 +293,7 @@ namespace Dps200
         }
 
         /// <summary>
-        /// This checksum covers the command and length bytes only; the PWM status byte is left out
-        /// of the XOR.
+        /// The checksum covers the command, length and PWM status bytes, as in every other frame.
         /// </summary>
         public void SetPwmStatus(Byte spezPwmStatus)
         {
@@ -306,6 +305,7 @@ namespace Dps200
 
             crc = commandContent[0];
             crc ^= commandContent[1];
+            crc ^= commandContent[2];
             commandContent[3] = crc;
 
             LowLevelCommand command = new LowLevelCommand(commandContent);

@@ -97,7 +97,7 @@ namespace Beldazo.Dataframes
             data.ItemsAdded += new EventHandler<EventArgsItemsAdded<byte>>(data_ItemsAdded);
             this.Buffer.Clear();
             this.Buffer.AddRange(spezICommand.ToArray());
-            this.Buffer.CopyTo(0, data.ToArray(), 2, this.Buffer[1]);
+            this.Buffer.CopyTo(2, 0, this.Buffer[1], data);
         }
         /// <summary>
         /// Builds a frame with no data: command, length 0, checksum equal to the command byte.

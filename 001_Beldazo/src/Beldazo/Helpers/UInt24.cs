@@ -152,17 +152,17 @@ namespace Beldazo.Helpers
         /// </summary>
         public static UInt24 operator *(UInt24 value1, UInt24 value2)
         {
-            uint resp;
+            ulong resp;
 
             resp = (uint)(double)value1;
-            // The product is computed in uint; if it goes above 2^32 it wraps before the 24-bit
-            // check. For example, 65536 * 65536 wraps to 0 and passes.
+            // The product is computed in 64 bits, so one above 2^32 is still caught by the 24-bit
+            // check. For example, 65536 * 65536 gives 2^32 and throws.
             resp *= (uint)(double)value2;
             if (resp > 16777215)
             {
                 throw new Exception("Value out of 24 bit limits!");
             }
-            return (UInt24)resp;
+            return (UInt24)(uint)resp;
         }
         /// <summary>
         /// Additin operator definition for Uint24.

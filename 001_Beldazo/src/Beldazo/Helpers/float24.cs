@@ -108,9 +108,14 @@ namespace Beldazo.Helpers
             {
                 this.value = this.value - 1;
                 valTemp = this.value * Math.Pow(2, 15);
-                // The fraction is rounded. If it reaches 32768, Convert.ToInt16 throws, because
-                // 32768 is outside the Int16 range.
-                valInt = Convert.ToInt16(Math.Round(valTemp));
+                // The fraction is rounded. If it reaches 32768, it carries into the exponent as a
+                // fraction of 0.
+                valInt = Convert.ToInt32(Math.Round(valTemp));
+                if (valInt == 32768)
+                {
+                    valInt = 0;
+                    exp++;
+                }
                 this.lowByte = Convert.ToByte(valInt & 0xff);
                 valInt = valInt >> 8;
                 this.midByte = Convert.ToByte(valInt & 0x7f);

@@ -39,7 +39,7 @@ namespace Beldazo.PressureDevices
         private void comPort_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
             // Counts every byte reported by the port over the whole session, across all instances.
-            RxEventCounter += comPort.BytesToRead;
+            Interlocked.Add(ref RxEventCounter, comPort.BytesToRead);
             while (comPort.BytesToRead > 0)
             {
               receivedBytes.Add((byte)comPort.ReadByte());
@@ -133,7 +133,7 @@ namespace Beldazo.PressureDevices
             // byte sits at index length + 2. For example, {2, 2, 0x0A, 0x05} gives 2^2^0x0A^0x05 =
             // 0x0F.
             CrcValue = spezByteBuffer[0];
-            for (index = 1; index <= (2 + spezByteBuffer[1]); index++)
+            for (index = 1; index < (2 + spezByteBuffer[1]); index++)
             {
                 CrcValue ^= spezByteBuffer[index];
             }

@@ -559,34 +559,34 @@ namespace Beldazo.PressureDevices
 
             //decode bytes
             List<byte> tmp = new List<byte>();
-            // Records are sliced from the reply at 4, 16, 28, 40 and 52, skipping the 4-byte
-            // header. Unlike the single-record reads, these slices hand DataloggerValue only the
-            // 12 record bytes without the header.
-            for (int i = 4; i < 16; i++)
+            // Records sit in the reply at 4, 16, 28, 40 and 52, after the 4-byte header. Each slice
+            // also takes the 4 bytes before its record, so DataloggerValue gets 16 bytes and skips
+            // the first 4, as it does with a single-record reply.
+            for (int i = 0; i < 16; i++)
             {
                 tmp.Add(cmd.Data[i]);
             }
 
             List<byte> tmp1 = new List<byte>();
-            for (int i = 16; i < 28; i++)
+            for (int i = 12; i < 28; i++)
             {
                 tmp1.Add(cmd.Data[i]);
             }
 
             List<byte> tmp2 = new List<byte>();
-            for (int i = 28; i < 40; i++)
+            for (int i = 24; i < 40; i++)
             {
                 tmp2.Add(cmd.Data[i]);
             }
 
             List<byte> tmp3 = new List<byte>();
-            for (int i = 40; i < 52; i++)
+            for (int i = 36; i < 52; i++)
             {
                 tmp3.Add(cmd.Data[i]);
             }
 
             List<byte> tmp4 = new List<byte>();
-            for (int i = 52; i < 64; i++)
+            for (int i = 48; i < 64; i++)
             {
                 tmp4.Add(cmd.Data[i]);
             }

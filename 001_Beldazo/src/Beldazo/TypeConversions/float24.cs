@@ -64,9 +64,13 @@ namespace Beldazo.TypeConversions {
             if (value > 1 && value < 2) {
                 value -= 1;
                 tempDouble = value * Math.Pow(2, 15);
-                // A fraction close to 1 can round up to 32768, which Convert.ToInt16 rejects with
-                // an overflow.
-                tempInt = Convert.ToInt16(Math.Round(tempDouble));
+                // A fraction close to 1 can round up to 32768; it carries into the exponent as a
+                // fraction of 0.
+                tempInt = Convert.ToInt32(Math.Round(tempDouble));
+                if (tempInt == 32768) {
+                    tempInt = 0;
+                    exponentCounts++;
+                }
                 lowByte = Convert.ToByte(tempInt & 0xFF);
                 tempInt >>= 8;
                 midByte = Convert.ToByte(tempInt & 0x7F);

@@ -173,7 +173,7 @@ namespace Beldazo.Tests
 
             List<int> target = new List<int> { 7, 7, 7, 7 };
             list.CopyTo(1, 1, 3, target);
-            Assert.Equal(new[] { 7, 2, 4 }, target);
+            Assert.Equal(new[] { 7, 2, 4, 0 }, target);
         }
     }
 }

@@ -34,7 +34,7 @@ namespace QUARANIA.EventList {
 
         /// <summary>
         /// Copies up to spezCount items, stopping early at the end of this list, then trims
-        /// spezList down to spezCount entries.
+        /// spezList so that it ends with the last item copied.
         /// </summary>
         public void CopyTo(int spezStartSource, int spezStartDestination, int spezCount, List<T> spezList) {
             for (int i=spezStartSource; i<spezStartSource+spezCount; i++) {
@@ -43,7 +43,7 @@ namespace QUARANIA.EventList {
                 else spezList.Add(this[i]);
                 spezStartDestination++;
             }
-            while (spezList.Count > spezCount) spezList.RemoveRange(spezList.Count - 1,1);
+            while (spezList.Count > spezStartDestination) spezList.RemoveRange(spezList.Count - 1,1);
         }
 
         public new void Add(T spezItem) {

@@ -43,7 +43,7 @@ namespace QUAVABEX.CustomControls
         public void CopyTo(int spezStartSource, int spezStartDestination, int spezCount, List<T> spezList)
         {
             // Copies at most spezCount items, stops at this list's end, overwrites the target,
-            // then appends past its end.
+            // then appends past its end; the target then ends with the last item copied.
             for (int tempCount = spezStartSource; tempCount < spezStartSource + spezCount; ++tempCount)
             {
                 if (tempCount == this.Count) break;
@@ -51,7 +51,7 @@ namespace QUAVABEX.CustomControls
                 else spezList.Add(this[tempCount]);
                 spezStartDestination++;
             }
-            while (spezList.Count > spezCount) spezList.RemoveRange(spezList.Count - 1, 1);
+            while (spezList.Count > spezStartDestination) spezList.RemoveRange(spezList.Count - 1, 1);
         }
 
         public void Add(T spezItem)

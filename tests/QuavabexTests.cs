@@ -71,6 +71,9 @@ namespace Beldazo.Tests
             Assert.Equal(new[] { true, true, true }, listBox.ItemStates);
             listBox.btnUnCheckAll.PerformClick();
             Assert.Equal(new[] { false, false, false }, listBox.ItemStates);
+
+            listBox.SelectAllImageKey = "check-all.png";
+            Assert.True(listBox.btnCheckAll.ImageList.Images.ContainsKey("check-all.png"));
             listBox.FindForm().Dispose();
         }
 
@@ -91,6 +94,12 @@ namespace Beldazo.Tests
             Assert.Equal(1, changes.Single().Index);
             Assert.Same(listBox.Items[1], changes.Single().Item);
             Assert.Equal(new[] { false, true }, listBox.ItemStates);
+
+            // Space toggles the selected item; Up moves the highlight to the item above
+            WindowMessage.Send(list, 0x0100, (IntPtr)Keys.Space, IntPtr.Zero);
+            Assert.Equal(new[] { false, false }, listBox.ItemStates);
+            WindowMessage.Send(list, 0x0100, (IntPtr)Keys.Up, IntPtr.Zero);
+            Assert.Equal(new[] { DrawItemState.Selected, DrawItemState.None }, listBox.Items.Cast<CheckedListBoxItem>().Select(item => item.State).ToArray());
             listBox.FindForm().Dispose();
         }
 

@@ -375,7 +375,7 @@ namespace QUAVABEX.CustomControls
 
 			imgs = new ImageList();
 			imageIndex = -1;
-			listBoxImageList = new ImageList();
+			listBoxImageList = listBoxImageList ?? new ImageList();
 
 			defaultItemColor = Color.FromKnownColor(KnownColor.ControlText);
 			defaultSubItemColor = Color.FromKnownColor(KnownColor.ControlText);
@@ -609,7 +609,8 @@ namespace QUAVABEX.CustomControls
 			}
 
 			if (itemUnderlined)
-				e.Graphics.DrawLine(new Pen(gridColor), e.Bounds.Left, e.Bounds.Bottom, e.Bounds.Right, e.Bounds.Bottom);
+				using (Pen gridPen = new Pen(gridColor))
+					e.Graphics.DrawLine(gridPen, e.Bounds.Left, e.Bounds.Bottom, e.Bounds.Right, e.Bounds.Bottom);
 		}
 
 		/// <summary>
@@ -761,8 +762,8 @@ namespace QUAVABEX.CustomControls
 				case Keys.Left:
 					//handle the input to enough to let the keys to work in the default way
 					e.Handled = false;
-					//jump to first item
-					listBoxView.SelectedIndex = 0;
+					//jump to first item; an empty list keeps no selection, as with Right
+					listBoxView.SelectedIndex = Math.Min(0, listBoxView.Items.Count - 1);
 					break;
 				case Keys.Right:
 					//handle the input to enough to let the keys to work in the default way
@@ -860,6 +861,10 @@ namespace QUAVABEX.CustomControls
 			this.listBoxView.MeasureItem += new System.Windows.Forms.MeasureItemEventHandler(this.listBoxView_MeasureItem);
 			this.listBoxView.MouseDown += new System.Windows.Forms.MouseEventHandler(this.listBoxView_MouseDown);
 			this.listBoxView.MouseUp += new System.Windows.Forms.MouseEventHandler(this.listBoxView_MouseUp);
+			this.listBoxView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.listBoxView_KeyDown);
+			this.listBoxView.KeyUp += new System.Windows.Forms.KeyEventHandler(this.listBoxView_KeyUp);
+			this.listBoxView.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.listBoxView_KeyPress);
+			this.listBoxView.SelectedIndexChanged += new System.EventHandler(this.ListBoxViewSelectedIndexChanged);
 			// 
 			// btnInvertChecked
 			// 

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using QuavabexDateTimeControl = quavabex::Chart.QuavabexDateTimeControl;
@@ -139,20 +140,27 @@ namespace Beldazo.Tests
         }
 
         [Theory]
-        [InlineData(10, 59, true, 11, 0, 0)]
-        [InlineData(23, 59, true, 0, 0, 1)]
-        [InlineData(0, 0, false, 23, 59, -1)]
-        public void DateTimeSpinnersCarryIntoHourAndDate(int hour, int minute, bool up, int newHour, int newMinute, int days)
+        [InlineData(10, 59, "up", 11, 0, 0)]
+        [InlineData(23, 59, "up", 0, 0, 1)]
+        [InlineData(0, 0, "down", 23, 59, -1)]
+        [InlineData(10, 30, "60", 11, 0, 0)]
+        public void DateTimeSpinnersCarryIntoHourAndDate(int hour, int minute, string step, int newHour, int newMinute, int days)
         {
             DateTime start = new DateTime(2026, 12, 14, hour, minute, 0);
             QuavabexDateTimeControl control = Shown(new QuavabexDateTimeControl { Value = start });
             int changes = 0;
             control.DateTimeChanged += delegate { changes++; };
             NumericUpDown minutes = Inner<NumericUpDown>(control, "numericUpDownMinute");
-            if (up)
+            if (step == "up")
                 minutes.UpButton();
-            else
+            else if (step == "down")
                 minutes.DownButton();
+            else
+            {
+                // Typed, then taken as the user leaves the box
+                minutes.Text = step;
+                typeof(NumericUpDown).GetMethod("ValidateEditText", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(minutes, null);
+            }
 
             Assert.Equal(start.Date.AddDays(days).AddHours(newHour).AddMinutes(newMinute), control.Value);
             Assert.True(changes > 0);

@@ -60,8 +60,7 @@ namespace Chart
 		}
 
         /// <summary>
-        /// Seconds are always 0. Reading while a spinner still holds -1, 24 or 60 would throw from
-        /// the DateTime constructor.
+        /// Seconds are always 0.
         /// </summary>
         public DateTime Value
         {
@@ -94,12 +93,11 @@ namespace Chart
         #region EventHandler für Textänderung bei den NumericUpDown Controls
         /// <summary>
         /// The spinners allow -1 and 60 (hours -1 and 24) only so a step past the end can be caught
-        /// here and wrapped. A wrap happens only when the shown text is still 59 or 0 while Value
-        /// has moved one further, i.e. a single step from the edge.
+        /// here and wrapped, whether it was stepped or typed.
         /// </summary>
         private void numericUpDownMinute_ValueChanged(object sender, EventArgs e)
         {
-            if ((numericUpDownMinute.Text == "59") && (numericUpDownMinute.Value == 60))
+            if (numericUpDownMinute.Value == 60)
             {
                 numericUpDownMinute.Value = 0;
                 // At hour 23 the hour is set straight to 0 instead of being stepped to 24, so the
@@ -117,7 +115,7 @@ namespace Chart
                 }                
             }
 
-            if ((numericUpDownMinute.Text == "0") && (numericUpDownMinute.Value == -1))
+            if (numericUpDownMinute.Value == -1)
             {
                 numericUpDownMinute.Value = 59;
                 // At hour 0 the hour is set straight to 23, so the hour handler does not subtract
@@ -139,13 +137,13 @@ namespace Chart
 
         private void numericUpDownHour_ValueChanged(object sender, EventArgs e)
         {
-            if ((this.numericUpDownHour.Text == "23") && (this.numericUpDownHour.Value == 24))
+            if (this.numericUpDownHour.Value == 24)
             {
                 this.numericUpDownHour.Value = 0;
                 this.dateTimePicker.Value = this.dateTimePicker.Value.AddDays(1);
             }
 
-            if ((this.numericUpDownHour.Text == "0") && (this.numericUpDownHour.Value == -1))
+            if (this.numericUpDownHour.Value == -1)
             {
                 this.numericUpDownHour.Value = 23;
                 this.dateTimePicker.Value = this.dateTimePicker.Value.AddDays(-1);

@@ -102,11 +102,10 @@ namespace Chart
         private void numericUpDownMinute_ValueChanged(object sender, EventArgs e)
         {
             // The designer lets the minute spinner run from -1 to 60 and the hour spinner from -1
-            // to 24. That is one step past each real range, so a step over the edge lands here and
-            // is rolled over. While ValueChanged runs, Text still shows the previous value, so
-            // this matches an up-step from 59. For example, 23:59 on the 5th steps to 00:00 on the
-            // 6th.
-            if (numericUpDownMinute.Text == "59" && numericUpDownMinute.Value == 60)
+            // to 24. That is one step past each real range, so a step or a typed value over the
+            // edge lands here and is rolled over. For example, 23:59 on the 5th steps to 00:00 on
+            // the 6th.
+            if (numericUpDownMinute.Value == 60)
             {
                 // Setting the minute, the hour and the date here raises their own ValueChanged
                 // events, so one rollover raises DateTimeChanged more than once.
@@ -122,7 +121,7 @@ namespace Chart
             }
 
             // A down-step from 0 is the mirror case: 00:00 on the 6th becomes 23:59 on the 5th.
-            if (numericUpDownMinute.Text == "0" && numericUpDownMinute.Value == -1)
+            if (numericUpDownMinute.Value == -1)
             {
                 numericUpDownMinute.Value = 59;
 
@@ -144,13 +143,13 @@ namespace Chart
         /// </summary>
         private void numericUpDownHour_ValueChanged(object sender, EventArgs e)
         {
-            if (numericUpDownHour.Text == "23" && numericUpDownHour.Value == 24)
+            if (numericUpDownHour.Value == 24)
             {
                 numericUpDownHour.Value = 0;
                 dateTimePicker.Value = dateTimePicker.Value.AddDays(1);
             }
 
-            if (numericUpDownHour.Text == "0" && numericUpDownHour.Value == -1)
+            if (numericUpDownHour.Value == -1)
             {
                 numericUpDownHour.Value = 23;
                 dateTimePicker.Value = dateTimePicker.Value.AddDays(-1);

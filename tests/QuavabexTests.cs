@@ -136,6 +136,16 @@ namespace Beldazo.Tests
                 bool found = Enumerable.Range(0, image.Width).Any(x => Enumerable.Range(0, image.Height).Any(y => image.GetPixel(x, y).ToArgb() == Color.Crimson.ToArgb()));
                 Assert.Equal(crimson, found);
             }
+
+            // Only the right half is repainted, as when a window over it moves away: the bar
+            // still ends where its value puts it.
+            using (Bitmap image = new Bitmap(bar.Width, bar.Height))
+            using (Graphics graphics = Graphics.FromImage(image))
+            {
+                typeof(QuavabexSolidProgressBar).GetMethod("OnPaint", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(bar, new object[] { new PaintEventArgs(graphics, new Rectangle(100, 0, 100, 30)) });
+                int end = 2 + 200 * value / 100 - 4;
+                Assert.Equal(image.GetPixel(4, 4), image.GetPixel(end - 2, 4));
+            }
             bar.FindForm().Dispose();
         }
 

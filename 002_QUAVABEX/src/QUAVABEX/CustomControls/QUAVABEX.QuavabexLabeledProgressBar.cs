@@ -78,8 +78,8 @@ namespace QUAVABEX.CustomControls
             {
                 if (pbMain.Minimum > value)
                     firstLimit = pbMain.Minimum;
-
-                firstLimit = value;
+                else
+                    firstLimit = value;
             }
         }
 
@@ -94,8 +94,8 @@ namespace QUAVABEX.CustomControls
             {
                 if (pbMain.Minimum > value)
                     secondLimit = pbMain.Minimum;
-
-                secondLimit = value;
+                else
+                    secondLimit = value;
             }
         }
 

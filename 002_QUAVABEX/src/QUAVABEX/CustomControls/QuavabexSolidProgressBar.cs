@@ -84,21 +84,23 @@ namespace QUAVABEX.CustomControls
         /// <param name="e"></param>
         protected override void OnPaint(PaintEventArgs e)
         {
-            Rectangle tempRect = e.ClipRectangle;
+            Rectangle tempRect = ClientRectangle;
             Brush tempBrush;
             // Fill width scales with Value/Maximum, less 4 for the 2-pixel inset: width 200, Value
             // 50, Maximum 100 gives 96.
             tempRect.Width = (int)(tempRect.Width * ((double)Value / Maximum)) - 4;
-            ProgressBarRenderer.DrawHorizontalBar(e.Graphics, e.ClipRectangle);
+            ProgressBarRenderer.DrawHorizontalBar(e.Graphics, ClientRectangle);
             tempRect.Height = Height - 4;
 
             // Colours are compared by Name, so any colour other than Window on either end switches
             // to a gradient brush.
             if (!GradientColorFrom.Name.Equals("Window") || !GradientColorTo.Name.Equals("Window"))
-                tempBrush = new LinearGradientBrush(new Point(0, 0), new Point(0, e.ClipRectangle.Height), GradientColorFrom, GradientColorTo);
+                tempBrush = new LinearGradientBrush(new Point(0, 0), new Point(0, ClientRectangle.Height), GradientColorFrom, GradientColorTo);
             else
                 tempBrush = BarBrush;
             e.Graphics.FillRectangle(tempBrush, 2, 2, tempRect.Width, tempRect.Height);
+            if (tempBrush != BarBrush)
+                tempBrush.Dispose();
 
             // Text
 
@@ -119,6 +121,7 @@ namespace QUAVABEX.CustomControls
             Font textFont = Value < FirstLimit ? new Font(Font, FontStyle.Strikeout) : Value < SecondLimit ? new Font(Font, FontStyle.Italic) : new Font(Font, FontStyle.Bold);
 
             TextRenderer.DrawText(e.Graphics, progressText, textFont, txLocation, txColor);
+            textFont.Dispose();
         }
     }
 }

@@ -508,7 +508,7 @@ namespace Beldazo.Helpers
                         // date or time boxes of its own.
                         FormSettings f = (FormSettings)spezControl;
                         f.Text = "Settings";
-                        FindControl("labelComport", controls).Text = "Com Port:";
+                        FindControl("labelComPort", controls).Text = "Com Port:";
                         FindControl("labelBaudrate", controls).Text = "Baudrate:";
                         FindControl("labelLanguage", controls).Text = "Language:";
                         FindControl("labelDateTimePcSync", controls).Text = "Sync. Date Time";

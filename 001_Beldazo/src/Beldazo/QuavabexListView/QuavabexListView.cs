@@ -29,7 +29,7 @@ namespace Beldazo.QuavabexListView {
          get { return indentText; }
          set {
             indentText = value;
-            this.Invalidate();
+            this.Invalidate(true);
          }
       }
 
@@ -37,7 +37,7 @@ namespace Beldazo.QuavabexListView {
          get { return indentCaption; }
          set {
             indentCaption = value;
-            this.Invalidate();
+            this.Invalidate(true);
          }
       }
 
@@ -77,10 +77,10 @@ namespace Beldazo.QuavabexListView {
                // + 13.
                if (lbItem.IsChecked)
                   CheckBoxRenderer.DrawCheckBox(e.Graphics, new Point(bounds.X + 2, bounds.Top + bounds.Height / 2 - checkBoxSize.Height / 2),
-                                                System.Windows.Forms.VisualStyles.CheckBoxState.CheckedNormal);
+                                                (e.State & DrawItemState.Disabled) == DrawItemState.Disabled ? System.Windows.Forms.VisualStyles.CheckBoxState.CheckedDisabled : System.Windows.Forms.VisualStyles.CheckBoxState.CheckedNormal);
                else
                   CheckBoxRenderer.DrawCheckBox(e.Graphics, new Point(bounds.X + 2, bounds.Top + bounds.Height / 2 - checkBoxSize.Height / 2),
-                                                System.Windows.Forms.VisualStyles.CheckBoxState.UncheckedNormal);
+                                                (e.State & DrawItemState.Disabled) == DrawItemState.Disabled ? System.Windows.Forms.VisualStyles.CheckBoxState.UncheckedDisabled : System.Windows.Forms.VisualStyles.CheckBoxState.UncheckedNormal);
 
             }
             else if ((e.State & DrawItemState.Disabled) == DrawItemState.Disabled) {
@@ -119,13 +119,15 @@ namespace Beldazo.QuavabexListView {
 
             PointF textPos = new PointF(checkBoxSize.Width + indentText, borders.Y + s.Height);
 
-            e.Graphics.DrawString(lbItem.Caption, this.Font, new SolidBrush(forecolor), captionPos);
+            using (SolidBrush captionBrush = new SolidBrush(forecolor))
+               e.Graphics.DrawString(lbItem.Caption, this.Font, captionBrush, captionPos);
 
             // Each line moves down by its own measured height. MeasureItem must sum the same
             // heights, or lines will be drawn past the row.
             foreach (ColoredText txt in lbItem.ColoredTextlist) {
                SizeF sz = e.Graphics.MeasureString(txt.Text,listBox1.Font);
-               e.Graphics.DrawString(txt.Text, e.Font, new SolidBrush(txt.ForeColor), textPos);
+               using (SolidBrush textBrush = new SolidBrush(txt.ForeColor))
+                  e.Graphics.DrawString(txt.Text, e.Font, textBrush, textPos);
                textPos.Y += sz.Height;
             }
          }

@@ -87,11 +87,11 @@ namespace QUAVABEX.CustomControls
                     {
                         // The checkbox sits 2 px in and is centred vertically: for a 40 px item,
                         // Top + 20 - 6 = Top + 14.
-                        CheckBoxRenderer.DrawCheckBox(e.Graphics, new Point(newRectangle.X + 2, newRectangle.Top + newRectangle.Height / 2 - checkBoxSize.Height / 2), System.Windows.Forms.VisualStyles.CheckBoxState.CheckedNormal);
+                        CheckBoxRenderer.DrawCheckBox(e.Graphics, new Point(newRectangle.X + 2, newRectangle.Top + newRectangle.Height / 2 - checkBoxSize.Height / 2), (e.State & DrawItemState.Disabled) == DrawItemState.Disabled ? System.Windows.Forms.VisualStyles.CheckBoxState.CheckedDisabled : System.Windows.Forms.VisualStyles.CheckBoxState.CheckedNormal);
                     }
                     else
                     {
-                        CheckBoxRenderer.DrawCheckBox(e.Graphics, new Point(newRectangle.X + 2, newRectangle.Top + newRectangle.Height / 2 - checkBoxSize.Height / 2), System.Windows.Forms.VisualStyles.CheckBoxState.UncheckedNormal);
+                        CheckBoxRenderer.DrawCheckBox(e.Graphics, new Point(newRectangle.X + 2, newRectangle.Top + newRectangle.Height / 2 - checkBoxSize.Height / 2), (e.State & DrawItemState.Disabled) == DrawItemState.Disabled ? System.Windows.Forms.VisualStyles.CheckBoxState.UncheckedDisabled : System.Windows.Forms.VisualStyles.CheckBoxState.UncheckedNormal);
                     }
                 }
                 else
@@ -135,18 +135,20 @@ namespace QUAVABEX.CustomControls
                 PointF pointf = new PointF(checkBoxSize.Width + indentCaption, frameRectangle.Y);
                 PointF pointfNewline = new PointF(checkBoxSize.Width + indentText, frameRectangle.Y + sizef.Height);
 
-                e.Graphics.DrawString(lbitem.Caption,
-                                      Font,
-                                      new SolidBrush(colorforecolor),
-                                      pointf);
+                using (var captionBrush = new SolidBrush(colorforecolor))
+                    e.Graphics.DrawString(lbitem.Caption,
+                                          Font,
+                                          captionBrush,
+                                          pointf);
 
                 foreach (var coloredText in textlist)
                 {
                     var sizefTmp = e.Graphics.MeasureString(coloredText.Text, listBoxBase.Font);
-                    e.Graphics.DrawString(coloredText.Text,
-                                          e.Font,
-                                          new SolidBrush(coloredText.TextColor),
-                                          pointfNewline);
+                    using (var textBrush = new SolidBrush(coloredText.TextColor))
+                        e.Graphics.DrawString(coloredText.Text,
+                                              e.Font,
+                                              textBrush,
+                                              pointfNewline);
                     // Each line moves down by its own measured height.
                     pointfNewline.Y = pointfNewline.Y + sizefTmp.Height;
                 }
@@ -222,8 +224,8 @@ namespace QUAVABEX.CustomControls
         }
 
         /// <summary>
-        /// Horizontal offset of the text lines after the checkbox width; it takes effect when items
-        /// are next drawn.
+        /// Horizontal offset of the text lines after the checkbox width; the list is redrawn with
+        /// it at once.
         /// </summary>
         public int IndentText
         {
@@ -234,7 +236,7 @@ namespace QUAVABEX.CustomControls
             set
             {
                 indentText = value;
-                Invalidate();
+                Invalidate(true);
             }
         }
 
@@ -247,7 +249,7 @@ namespace QUAVABEX.CustomControls
             set
             {
                 indentCaption = value;
-                Invalidate();
+                Invalidate(true);
             }
         }
 

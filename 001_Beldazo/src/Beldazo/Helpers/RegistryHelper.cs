@@ -43,9 +43,10 @@ namespace Beldazo.Helpers
             RegistryKey key = Registry.CurrentUser;
             // Looks for the value under the application key, where WriteToRegistry puts it.
             RegistryKey quavabex = key.OpenSubKey(@"Software\BD SENSORS\BD|LOG Leakage");
-            object o = quavabex == null ? null : quavabex.GetValue(spezKeyName);
-            if (quavabex != null)
-                quavabex.Close();
+            if (quavabex == null)
+                return false;
+            object o = quavabex.GetValue(spezKeyName);
+            quavabex.Close();
 
             if (o != null)
                 return true;

@@ -6,8 +6,8 @@ class RegistryHelper {
   /// created if missing.
   /// </summary>
   public static void WriteToRegistry(object spezKeyValue, string spezKeyName, string spezProgramName) {
-    RegistryKey regLocalMachineKey = Registry.CurrentUser;
-    RegistryKey swKey = regLocalMachineKey.OpenSubKey("Software", true);
+    RegistryKey currentUserKey = Registry.CurrentUser;
+    RegistryKey swKey = currentUserKey.OpenSubKey("Software", true);
     RegistryKey softwareKey = swKey.CreateSubKey(spezProgramName);
     softwareKey.SetValue(spezKeyName, spezKeyValue);
     softwareKey.Close();
@@ -18,8 +18,8 @@ class RegistryHelper {
   /// The name is looked up directly under HKEY_CURRENT_USER, not under Software.
   /// </summary>
   public static bool Exists(string spezKeyName) {
-    RegistryKey regLocalMachineKey = Registry.CurrentUser;
-    var sKey = regLocalMachineKey.OpenSubKey(spezKeyName);
+    RegistryKey currentUserKey = Registry.CurrentUser;
+    var sKey = currentUserKey.OpenSubKey(spezKeyName);
     if (sKey != null) {
       sKey.Close();
       return true;
@@ -32,8 +32,8 @@ class RegistryHelper {
   /// missing value gives null.
   /// </summary>
   public static object ReadFromRegistry(string spezKeyName, string spezProgramName) {
-    RegistryKey regLocalMachineKey = Registry.CurrentUser;
-    RegistryKey sKey = regLocalMachineKey.OpenSubKey("SOFTWARE\\" + spezProgramName + "\\");
+    RegistryKey currentUserKey = Registry.CurrentUser;
+    RegistryKey sKey = currentUserKey.OpenSubKey("SOFTWARE\\" + spezProgramName + "\\");
 
     object returnValue = -1;
     try {

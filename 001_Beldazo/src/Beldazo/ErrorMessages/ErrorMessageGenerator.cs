@@ -28,11 +28,11 @@ namespace Beldazo.ErrorMessages
                 this.operatingSystemInfo = new OperationSystemInfos.OperationSystemInfo();
                 if (this.operatingSystemInfo.IsLanguageGerman())
                 {
-                    language = 1;
+                    language = UILanguageFormatter.GERMAN;
                 }
                 else
                 {
-                    language = 0;
+                    language = UILanguageFormatter.ENGLISH;
                 }
             }           
         }
@@ -54,7 +54,7 @@ namespace Beldazo.ErrorMessages
         {
             get
             {
-                if (language == 1)
+                if (language == UILanguageFormatter.GERMAN)
                 {
                     return "Das Gerät anwortet nicht (Receive Timout Error)!" + '\r' + "Bitte überprüfen Sie die Kommunikationsleitung zwischen Gerät und PC und ob das Gerät eingeschaltet ist!";    
                 }
@@ -69,7 +69,7 @@ namespace Beldazo.ErrorMessages
         {
             get
             {
-                if (language == 1)
+                if (language == UILanguageFormatter.GERMAN)
                 {
                     return "Bitte wählen Sie die Einträge aus, die vom DM01 herunter geladen werden sollen!";    
                 }
@@ -84,7 +84,7 @@ namespace Beldazo.ErrorMessages
         {
             get
             {
-                if (language == 1)
+                if (language == UILanguageFormatter.GERMAN)
                 {
                     return "Frage";
                 }
@@ -99,7 +99,7 @@ namespace Beldazo.ErrorMessages
         {
             get
             {
-                if (language == 1)
+                if (language == UILanguageFormatter.GERMAN)
                 {
                     return "Hinweis";
                 }
@@ -114,7 +114,7 @@ namespace Beldazo.ErrorMessages
         {
             get
             {
-                if (language == 1)
+                if (language == UILanguageFormatter.GERMAN)
                 {
                     return "SN: Modul:";
                 }
@@ -129,7 +129,7 @@ namespace Beldazo.ErrorMessages
         {
             get
             {
-                if (language == 1)
+                if (language == UILanguageFormatter.GERMAN)
                 {
                     return "Werte";
                 }
@@ -147,7 +147,7 @@ namespace Beldazo.ErrorMessages
         {
             get
             {
-                if (language == 1)
+                if (language == UILanguageFormatter.GERMAN)
                 {
                     return "Start: ";
                 }
@@ -162,7 +162,7 @@ namespace Beldazo.ErrorMessages
         {
             get
             {
-                if (language == 1)
+                if (language == UILanguageFormatter.GERMAN)
                 {
                     return "Ende: ";
                 }
@@ -179,7 +179,7 @@ namespace Beldazo.ErrorMessages
         {
             get
             {
-                if (language == 1)
+                if (language == UILanguageFormatter.GERMAN)
                 {
                     return "Druckeinheit Modul";
                 }
@@ -194,7 +194,7 @@ namespace Beldazo.ErrorMessages
         {
             get
             {
-                if (language == 1)
+                if (language == UILanguageFormatter.GERMAN)
                 {
                     return "Druckeinheit DM01";
                 }
@@ -209,7 +209,7 @@ namespace Beldazo.ErrorMessages
         {
             get
             {
-                if (language == 1)
+                if (language == UILanguageFormatter.GERMAN)
                 {
                     return "Seriennummer Modul";
                 }
@@ -224,7 +224,7 @@ namespace Beldazo.ErrorMessages
         {
             get
             {
-                if (language == 1)
+                if (language == UILanguageFormatter.GERMAN)
                 {
                     return "Seriennummer DM01";
                 }
@@ -239,7 +239,7 @@ namespace Beldazo.ErrorMessages
         {
             get
             {
-                if (language == 1)
+                if (language == UILanguageFormatter.GERMAN)
                 {
                     return "Temperatureinheit";
                 }
@@ -254,7 +254,7 @@ namespace Beldazo.ErrorMessages
         {
             get
             {
-                if (language == 1)
+                if (language == UILanguageFormatter.GERMAN)
                 {
                     return "Druckbereichsanfang Modul";
                 }
@@ -269,7 +269,7 @@ namespace Beldazo.ErrorMessages
         {
             get
             {
-                if (language == 1)
+                if (language == UILanguageFormatter.GERMAN)
                 {
                     return "Druckbereichsende Modul";
                 }
@@ -284,7 +284,7 @@ namespace Beldazo.ErrorMessages
         {
             get
             {
-                if (language == 1)
+                if (language == UILanguageFormatter.GERMAN)
                 {
                     return "Modul";
                 }
@@ -299,7 +299,7 @@ namespace Beldazo.ErrorMessages
         {
             get
             {
-                if (language == 1)
+                if (language == UILanguageFormatter.GERMAN)
                 {
                     return "Speicher unter";
                 }
@@ -314,7 +314,7 @@ namespace Beldazo.ErrorMessages
         {
             get
             {
-                if (language == 1)
+                if (language == UILanguageFormatter.GERMAN)
                 {
                     return "Aufzeichnungsstart";
                 }
@@ -329,7 +329,7 @@ namespace Beldazo.ErrorMessages
         {
             get
             {
-                if (language == 1)
+                if (language == UILanguageFormatter.GERMAN)
                 {
                     return "Aufzeichnungsende";
                 }
@@ -344,7 +344,7 @@ namespace Beldazo.ErrorMessages
         {
             get
             {
-                if (language == 1)
+                if (language == UILanguageFormatter.GERMAN)
                 {
                     return "Alle gespeicherten Werte werden gelöscht!" + '\r' +"Möchten Sie die Werte wirklich löschen?";                    
                 }
@@ -359,7 +359,7 @@ namespace Beldazo.ErrorMessages
         {
             get
             {
-                if (language == 1)
+                if (language == UILanguageFormatter.GERMAN)
                 {
                     return "Die Versionen von BD|LOG ab Versionsnummer 2.0 oder höher erfordern " +'\r' + "eine Gerätesoftware mit ebenfalls Version 2.0 oder höher." + '\r' +
                          "Bitte verwenden Sie für dieses Gerät die aktuelle Version von BD|LOG 1.xx";                    
@@ -376,7 +376,7 @@ namespace Beldazo.ErrorMessages
         {
             get
             {
-                if (language == 1)
+                if (language == UILanguageFormatter.GERMAN)
                 {
                     return "CRC Fehler beim Empfang!";
                 }
@@ -391,7 +391,7 @@ namespace Beldazo.ErrorMessages
         {
             get
             {
-                if (language == 1)
+                if (language == UILanguageFormatter.GERMAN)
                 {
                     return "Der verwendete Comport ist geschlossen!";
                 }
@@ -407,7 +407,7 @@ namespace Beldazo.ErrorMessages
         {
             get
             {
-                if (language == 1)
+                if (language == UILanguageFormatter.GERMAN)
                 {
                     return "Kommunikationsfehler";
                 }
@@ -423,7 +423,7 @@ namespace Beldazo.ErrorMessages
         {
             get
             {
-                if (language == 1)
+                if (language == UILanguageFormatter.GERMAN)
                 {
                     return "Eingabefehler";
                 }
@@ -439,7 +439,7 @@ namespace Beldazo.ErrorMessages
         {
             get
             {
-                if (language == 1)
+                if (language == UILanguageFormatter.GERMAN)
                 {
                     return "Fehler";
                 }
@@ -455,7 +455,7 @@ namespace Beldazo.ErrorMessages
         {
             get
             {
-                if (language == 1)
+                if (language == UILanguageFormatter.GERMAN)
                 {
                     return "Rahmenfehler im Low Level Command";
                 }
@@ -471,7 +471,7 @@ namespace Beldazo.ErrorMessages
         {
             get
             {
-                if (language == 1)
+                if (language == UILanguageFormatter.GERMAN)
                 {
                     return "Der Low Level Frame hat die maximale Länge überschritten!";
                 }
@@ -491,7 +491,7 @@ namespace Beldazo.ErrorMessages
         {
             get
             {
-                if (language == 1)
+                if (language == UILanguageFormatter.GERMAN)
                 {
                     return "Eingabefehler im Feld für das Zeitintervall des Datenloggers.\nGültige Werte müssen > 1 s liegen";
                 }
@@ -521,7 +521,7 @@ namespace Beldazo.ErrorMessages
         {
             get
             {
-                if (language == 1)
+                if (language == UILanguageFormatter.GERMAN)
                 {
                     return "Ungültiges Datum! Bitte geben Sie das Datum im Format " + UILanguageFormatter.ShortDatePattern + " ein";
                 }
@@ -539,7 +539,7 @@ namespace Beldazo.ErrorMessages
         {
             get
             {
-                if (language == 1)
+                if (language == UILanguageFormatter.GERMAN)
                 {
                     return "Ungültige Uhrzeit! Bitte geben Sie die Uhrzeit im Format hh:mm ein!";
                 }
@@ -554,7 +554,7 @@ namespace Beldazo.ErrorMessages
         {
             get
             {
-                if (language == 1)
+                if (language == UILanguageFormatter.GERMAN)
                 {
                     return "Bitte wählen Sie einen Wert aus!";
                 }
@@ -569,7 +569,7 @@ namespace Beldazo.ErrorMessages
         {
             get
             {
-                if (language == 1)
+                if (language == UILanguageFormatter.GERMAN)
                 {
                     return "Die Software ist mit diesem Gerät nicht kompatibel!";
                 }
@@ -584,7 +584,7 @@ namespace Beldazo.ErrorMessages
         {
             get
             {
-                if (language == 1)
+                if (language == UILanguageFormatter.GERMAN)
                 {
                     return "Der Datenlogger zeichnet im Moment Werte auf.\nUm diese Werte auslesen zu können, beenden Sie bitte die laufende Datenaufzeichnung!";
                 }

@@ -27,9 +27,9 @@ namespace Beldazo.Helpers
                 // A German operating system language starts in German; all others fall back to
                 // English (0).
                 if (operatingSystemInfo.IsLanguageGerman())
-                    this.language = 1;
+                    this.language = UILanguageFormatter.GERMAN;
                 else
-                    this.language = 0;
+                    this.language = UILanguageFormatter.ENGLISH;
             }
         }
 
@@ -77,7 +77,7 @@ namespace Beldazo.Helpers
             get
             {
                 // The two lines are joined with a bare '\r' and no '\n'.
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     return "Das Gerät anwortet nicht (Receive Timout Error)!" + '\r' +
                         "Bitte überprüfen Sie die Kommunikationsleitung zwischen Gerät und PC und ob das Gerät eingeschaltet ist!";
@@ -94,7 +94,7 @@ namespace Beldazo.Helpers
         {
             get
             {
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     return "Bitte wählen Sie die Einträge aus, die vom DM01 herunter geladen werden sollen!";
                 }
@@ -109,7 +109,7 @@ namespace Beldazo.Helpers
         {
             get
             {
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     // Format string for string.Format: {0} receives the field name and {1} the
                     // value. Both languages need both placeholders, and their order may differ.
@@ -126,7 +126,7 @@ namespace Beldazo.Helpers
         {
             get
             {
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     return "Frage";
                 }
@@ -142,7 +142,7 @@ namespace Beldazo.Helpers
         {
             get
             {
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     return "Hinweis";
                 }
@@ -157,7 +157,7 @@ namespace Beldazo.Helpers
         {
             get
             {
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     return "SN: Modul:";
                 }
@@ -172,7 +172,7 @@ namespace Beldazo.Helpers
         {
             get
             {
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     return "Werte";
                 }
@@ -187,7 +187,7 @@ namespace Beldazo.Helpers
         {
             get
             {
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     return "Start: ";
                 }
@@ -202,7 +202,7 @@ namespace Beldazo.Helpers
         {
             get
             {
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     return "Ende: ";
                 }
@@ -219,7 +219,7 @@ namespace Beldazo.Helpers
         {
             get
             {
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     return "Druckeinheit Modul";
                 }
@@ -235,7 +235,7 @@ namespace Beldazo.Helpers
         {
             get
             {
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     return "Druckeinheit DM01";
                 }
@@ -251,7 +251,7 @@ namespace Beldazo.Helpers
         {
             get
             {
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     return "Seriennummer Modul";
                 }
@@ -266,7 +266,7 @@ namespace Beldazo.Helpers
         {
             get
             {
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     return "Seriennummer DM01";
                 }
@@ -281,7 +281,7 @@ namespace Beldazo.Helpers
         {
             get
             {
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     return "Temperatureinheit";
                 }
@@ -297,7 +297,7 @@ namespace Beldazo.Helpers
         {
             get
             {
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     return "Druckbereichsanfang Modul";
                 }
@@ -313,7 +313,7 @@ namespace Beldazo.Helpers
         {
             get
             {
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     return "Druckbereichsende Modul";
                 }
@@ -329,7 +329,7 @@ namespace Beldazo.Helpers
         {
             get
             {
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     return "Modul";
                 }
@@ -344,7 +344,7 @@ namespace Beldazo.Helpers
         {
             get
             {
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     return "Speicher unter";
                 }
@@ -359,7 +359,7 @@ namespace Beldazo.Helpers
         {
             get
             {
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     return "Aufzeichnungsstart";
                 }
@@ -375,7 +375,7 @@ namespace Beldazo.Helpers
         {
             get
             {
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     return "Aufzeichnungsende";
                 }
@@ -391,7 +391,7 @@ namespace Beldazo.Helpers
         {
             get
             {
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     return "Druck bei Start d. Leckagemessung";
                 }
@@ -407,7 +407,7 @@ namespace Beldazo.Helpers
         {
             get
             {
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     return "Unterer Grenzwert für Leckageauswertung"; 
                 }
@@ -423,7 +423,7 @@ namespace Beldazo.Helpers
         {
             get
             {
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     return "Oberer Grenzwert für Leckageauswertung";
                 }
@@ -439,7 +439,7 @@ namespace Beldazo.Helpers
         {
             get
             {
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     return "Messstelle";
                 }
@@ -456,7 +456,7 @@ namespace Beldazo.Helpers
         {
             get
             {
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     return "Ergebnis der Leckageauswertung";
                 }
@@ -472,7 +472,7 @@ namespace Beldazo.Helpers
         {
             get
             {
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     return "Minimaldruck während der Messung";
                 }
@@ -488,7 +488,7 @@ namespace Beldazo.Helpers
         {
             get
             {
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     return "Maximaldruck während der Messung";
                 }
@@ -504,7 +504,7 @@ namespace Beldazo.Helpers
         {
             get
             {
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     return "Nummer";
                 }
@@ -520,7 +520,7 @@ namespace Beldazo.Helpers
         {
             get
             {
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     return "Datum";
                 }
@@ -536,7 +536,7 @@ namespace Beldazo.Helpers
         {
             get
             {
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     return "Uhrzeit";
                 }
@@ -552,7 +552,7 @@ namespace Beldazo.Helpers
         {
             get
             {
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     return "Druck";
                 }
@@ -568,7 +568,7 @@ namespace Beldazo.Helpers
         {
             get
             {
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     return "Temperatur";
                 }
@@ -584,7 +584,7 @@ namespace Beldazo.Helpers
         {
             get
             {
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     return "Alle gespeicherten Werte werden gelöscht!" + '\r' +
                         "Möchten Sie die Werte wirklich löschen?";
@@ -601,7 +601,7 @@ namespace Beldazo.Helpers
         {
             get
             {
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     return "Die Versionen von BD|LOG ab Versionsnummer 2.0 oder höher erfordern " + '\r' +
                         "eine Gerätesoftware mit ebenfalls Version 2.0 oder höher." + '\r' +
@@ -620,7 +620,7 @@ namespace Beldazo.Helpers
         {
             get
             {
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     return "CRC Fehler beim Empfang!";
                 }
@@ -635,7 +635,7 @@ namespace Beldazo.Helpers
         {
             get
             {
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     return "Der verwendete Comport ist geschlossen!";
                 }
@@ -651,7 +651,7 @@ namespace Beldazo.Helpers
         {
             get
             {
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     return "Kommunikationsfehler";
                 }
@@ -667,7 +667,7 @@ namespace Beldazo.Helpers
         {
             get
             {
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     return "Eingabefehler";
                 }
@@ -683,7 +683,7 @@ namespace Beldazo.Helpers
         {
             get
             {
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     return "Fehler";
                 }
@@ -699,7 +699,7 @@ namespace Beldazo.Helpers
         {
             get
             {
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     return "Rahmenfehler im Low Level Command";
                 }
@@ -714,7 +714,7 @@ namespace Beldazo.Helpers
         {
             get
             {
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     return "Der Low Level Frame hat die maximale Länge überschritten!";
                 }
@@ -729,7 +729,7 @@ namespace Beldazo.Helpers
         {
             get
             {
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     // The text says values must be "> 1 s"; keep it in step with the check that
                     // shows it.
@@ -753,7 +753,7 @@ namespace Beldazo.Helpers
         {
             get
             {
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     // The date pattern is read on every call, so the message follows the current
                     // formatter setting.
@@ -771,7 +771,7 @@ namespace Beldazo.Helpers
         {
             get
             {
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     return "Ungültige Uhrzeit! Bitte geben Sie die Uhrzeit im Format hh:mm ein!";
                 }
@@ -787,7 +787,7 @@ namespace Beldazo.Helpers
         {
             get
             {
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     return "Bitte wählen Sie einen Wert aus!";
                 }
@@ -803,7 +803,7 @@ namespace Beldazo.Helpers
         {
             get
             {
-                if (this.language == 1)
+                if (this.language == UILanguageFormatter.GERMAN)
                 {
                     return "Die Software ist mit diesem Gerät nicht kompatibel!";
                 }

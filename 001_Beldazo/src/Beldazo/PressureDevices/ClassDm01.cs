@@ -121,11 +121,11 @@ namespace Beldazo.PressureDevices
         {
             ushort entries;
             byte[] data;
-            UInt32 StartAddress, StopAddress, InDataloggerTableAddressOfLastEntry;
+            UInt32 StartAddress, StopAddress, SerialNumberModule;
             DataloggerValue StartValue, StopValue;
-            byte Unit, HH_oder_Count, MM, SS;
-            float custom_factor;
-            float lowerly_limit;
+            byte HartPressureUnitModule, HartTemperatureUnitDm01, HartPressureUnitDm01, HartPressureKindModule;
+            float UpperPressureRangeModule;
+            float LowerPressureRangeModule;
             uint addr;
             List<DataloggerTableEntry> values = new List<DataloggerTableEntry>();
             LowLevelCommand cmd = new LowLevelCommand(READ_DATALOGGER_TABLE_INDIZES);
@@ -139,7 +139,7 @@ namespace Beldazo.PressureDevices
             spezProgressBar.Step = 1;
             // Maximum is set from the entry count reported by the device. When the count is zero
             // the loop does not run and an empty array is returned.
-            spezProgressBar.Maximum = (int)entries;
+            spezProgressBar.Maximum = entries;
 
             for (int i = 0; i < entries; i++)
             {
@@ -147,26 +147,26 @@ namespace Beldazo.PressureDevices
                 // at ADR_START_INDEX_TABLE, so entry 3 sits at 102100 + 3 * 24 = 102172. The
                 // address must stay below 2^24 because it is sent as a UInt24.
                 addr = (uint)(ADR_START_INDEX_TABLE + i * DATALOGGER_LENGTH_TABLE_ENTRY);
-                data = ReadBytesFromEeprom((UInt32)(addr), DATALOGGER_LENGTH_TABLE_ENTRY);
+                data = ReadBytesFromEeprom(addr, DATALOGGER_LENGTH_TABLE_ENTRY);
                 // The offsets 4 to 27 assume the reply carries a 4-byte header in front of the 24
                 // requested bytes, the same layout the other EEPROM reads use when they start
                 // decoding at index 4.
                 StartAddress = BitConverter.ToUInt32(data, 4);
                 StopAddress = BitConverter.ToUInt32(data, 8); 
-                InDataloggerTableAddressOfLastEntry = BitConverter.ToUInt32(data, 12);
+                SerialNumberModule = BitConverter.ToUInt32(data, 12);
                 // Each table entry costs two more device round trips, one for its start value and
                 // one for its stop value, so a download takes three reads per entry.
-                StartValue = ReadDataloggerValue((UInt32)StartAddress);
-                StopValue = ReadDataloggerValue((UInt32)StopAddress);
-                lowerly_limit = BitConverter.ToSingle(data, 16);
-                custom_factor = BitConverter.ToSingle(data, 20);
+                StartValue = ReadDataloggerValue(StartAddress);
+                StopValue = ReadDataloggerValue(StopAddress);
+                LowerPressureRangeModule = BitConverter.ToSingle(data, 16);
+                UpperPressureRangeModule = BitConverter.ToSingle(data, 20);
                 // Bytes 24 to 27 are the last four bytes of a 28-byte reply. If the reply does not
                 // carry the 4-byte header, indexing data[24] throws.
-                Unit = data[24];
-                SS = data[25];
-                MM = data[26];
-                HH_oder_Count = data[27];
-                values.Add(new DataloggerTableEntry(StartAddress, StopAddress, InDataloggerTableAddressOfLastEntry, StartValue, StopValue, Unit, HH_oder_Count,MM,SS,lowerly_limit,custom_factor));
+                HartPressureUnitModule = data[24];
+                HartPressureKindModule = data[25];
+                HartPressureUnitDm01 = data[26];
+                HartTemperatureUnitDm01 = data[27];
+                values.Add(new DataloggerTableEntry(StartAddress, StopAddress, SerialNumberModule, StartValue, StopValue, HartPressureUnitModule, HartTemperatureUnitDm01, HartPressureUnitDm01, HartPressureKindModule, LowerPressureRangeModule, UpperPressureRangeModule));
 
                 spezProgressBar.PerformStep();
                 // DoEvents lets the form repaint the progress bar during this long blocking loop.
@@ -231,7 +231,7 @@ namespace Beldazo.PressureDevices
                 }
                 else
                 {
-                    cmd.Data.Add((byte)0);
+                    cmd.Data.Add(0);
                 }
             }
             // The 4-byte float factor follows the 8 text bytes, making a 12-byte payload.
@@ -322,7 +322,7 @@ namespace Beldazo.PressureDevices
         {
             // The address is sent as 3 bytes, then a length byte of 4, then the 4 bytes of the
             // value.
-            UInt24 WriteAddress = (UInt24)ADR_SERIAL_NUMBER;
+            UInt24 WriteAddress = ADR_SERIAL_NUMBER;
 
             HighLevelCommand cmd = new HighLevelCommand(
                 HighLevelCommand.DEVICE_WRITE_BYTES_TO_EEPROM
@@ -338,7 +338,7 @@ namespace Beldazo.PressureDevices
         /// </summary>
         public void WriteLowerRange(float spezLowerRange)
         {
-            UInt24 WriteAddress = (UInt24)ADR_LOWER_RANGE_FACTORY;
+            UInt24 WriteAddress = ADR_LOWER_RANGE_FACTORY;
 
             HighLevelCommand cmd = new HighLevelCommand(
                 HighLevelCommand.DEVICE_WRITE_BYTES_TO_EEPROM
@@ -354,7 +354,7 @@ namespace Beldazo.PressureDevices
         /// </summary>
         public void WriteUpperRange(float spezUpperRange)
         {
-            UInt24 WriteAddress = (UInt24)ADR_UPPER_RANGE_FACTORY;
+            UInt24 WriteAddress = ADR_UPPER_RANGE_FACTORY;
 
             HighLevelCommand cmd = new HighLevelCommand(
                 HighLevelCommand.DEVICE_WRITE_BYTES_TO_EEPROM
@@ -378,7 +378,7 @@ namespace Beldazo.PressureDevices
         /// </summary>
         public UInt32 ReadSerialNumber()
         {
-            UInt24 ReadAddress = (UInt24)ADR_SERIAL_NUMBER;
+            UInt24 ReadAddress = ADR_SERIAL_NUMBER;
             HighLevelCommand cmd = new HighLevelCommand(
                 HighLevelCommand.DEVICE_READ_BYTES_FROM_EEPROM
                 );
@@ -455,9 +455,7 @@ namespace Beldazo.PressureDevices
         /// </summary>
         public string ReadUserUnit()
         {
-            // ADR_USER_UNIT is a byte, so it is widened to ushort before the UInt24 conversion, as
-            // the other address constants are.
-            UInt24 ReadAddress = (UInt24)(ushort)ADR_USER_UNIT;
+            UInt24 ReadAddress = ADR_USER_UNIT;
             string unit = "";
             HighLevelCommand cmd = new HighLevelCommand(
                 HighLevelCommand.DEVICE_READ_BYTES_FROM_EEPROM
@@ -477,7 +475,7 @@ namespace Beldazo.PressureDevices
 
         public float ReadUserUnitCorrectionFactor()
         {
-            UInt24 ReadAddress = (UInt24)(ushort)ADR_USER_UNIT_CORRECTION_FACTOR;
+            UInt24 ReadAddress = ADR_USER_UNIT_CORRECTION_FACTOR;
             HighLevelCommand cmd = new HighLevelCommand(
                 HighLevelCommand.DEVICE_READ_BYTES_FROM_EEPROM
                 );
@@ -493,7 +491,7 @@ namespace Beldazo.PressureDevices
         public DataloggerValue ReadDataloggerValue(ushort spezNumber)
         {
             // Value number n sits at 0x40 + n * 12, so value 10 is at 64 + 120 = 184.
-            UInt24 ReadAddress = (UInt24)(ADR_START_DATALOGGER_VALUES + spezNumber * DATALOGGER_LENGTH_ENTRY);
+            UInt24 ReadAddress = ADR_START_DATALOGGER_VALUES + spezNumber * DATALOGGER_LENGTH_ENTRY;
             HighLevelCommand cmd = new HighLevelCommand(
                 HighLevelCommand.DEVICE_READ_BYTES_FROM_EEPROM
                 );
@@ -503,8 +501,7 @@ namespace Beldazo.PressureDevices
             // passed to DataloggerValue.
             cmd.Data.Add(DATALOGGER_LENGTH_ENTRY);
             cmd = (HighLevelCommand)SendCommand(cmd);
-            DataloggerValue dataloggerValue = new DataloggerValue(cmd.Data.ToArray());
-            return dataloggerValue;
+            return new DataloggerValue(cmd.Data.ToArray());
         }
         
         /// <summary>
@@ -512,7 +509,7 @@ namespace Beldazo.PressureDevices
         /// </summary>
         public DataloggerValue ReadDataloggerValue(UInt32 spezAddress)
         {
-            UInt24 ReadAddress = (UInt24)spezAddress;
+            UInt24 ReadAddress = spezAddress;
             HighLevelCommand cmd = new HighLevelCommand(
                 HighLevelCommand.DEVICE_READ_BYTES_FROM_EEPROM
                 );
@@ -522,8 +519,7 @@ namespace Beldazo.PressureDevices
             cmd = (HighLevelCommand)SendCommand(cmd);
             // This overload takes a raw EEPROM address, as found in the index table, rather than a
             // record number.
-            DataloggerValue dataloggerValue = new DataloggerValue(cmd.Data.ToArray());
-            return dataloggerValue;
+            return new DataloggerValue(cmd.Data.ToArray());
         }
 
         /// <summary>
@@ -531,7 +527,7 @@ namespace Beldazo.PressureDevices
         /// </summary>
         public byte[] ReadBytesFromEeprom(UInt32 spezAddress, byte spezCount)
         {
-            UInt24 ReadAddress = (UInt24)spezAddress;
+            UInt24 ReadAddress = spezAddress;
             HighLevelCommand cmd = new HighLevelCommand(
                 HighLevelCommand.DEVICE_READ_BYTES_FROM_EEPROM
                 );
@@ -549,12 +545,12 @@ namespace Beldazo.PressureDevices
             DataloggerValue[] tmpValues = new DataloggerValue[5];
             // Five records of 12 bytes each are fetched in one 60-byte read, starting from record
             // spezNumber.
-            UInt24 ReadAddress = (UInt24)(ADR_START_DATALOGGER_VALUES + spezNumber * 12);
+            UInt24 ReadAddress = ADR_START_DATALOGGER_VALUES + spezNumber * DATALOGGER_LENGTH_ENTRY;
             HighLevelCommand cmd = new HighLevelCommand(
                 HighLevelCommand.DEVICE_READ_BYTES_FROM_EEPROM
                 );
             cmd.Data.AddRange(ReadAddress.GetBytes());
-            cmd.Data.Add((byte)60);
+            cmd.Data.Add(60);
             cmd = (HighLevelCommand)SendCommand(cmd);
 
             //decode bytes
@@ -657,13 +653,11 @@ namespace Beldazo.PressureDevices
         /// </summary>
         public float ReadPressureValue()
         {
-            float returnValue;
             HighLevelCommand cmd = new HighLevelCommand(
                 HighLevelCommand.DEVICE_READ_PRESSURE_VALUE
                 );
             cmd = (HighLevelCommand)SendCommand(cmd);
-            returnValue = BitConverter.ToSingle(cmd.Data.ToArray(), 0);
-            return returnValue;
+            return BitConverter.ToSingle(cmd.Data.ToArray(), 0);
         }
 
         /// <summary>
@@ -671,13 +665,11 @@ namespace Beldazo.PressureDevices
         /// </summary>
         public float ReadTemperatureValue()
         {
-            float returnValue;
             HighLevelCommand cmd = new HighLevelCommand(
                 HighLevelCommand.DEVICE_READ_TEMPERATURE_VALUE
                 );
             cmd = (HighLevelCommand)SendCommand(cmd);
-            returnValue = BitConverter.ToSingle(cmd.Data.ToArray(), 0);
-            return returnValue;
+            return BitConverter.ToSingle(cmd.Data.ToArray(), 0);
         }
 
         public void Reset()

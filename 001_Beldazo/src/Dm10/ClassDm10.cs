@@ -53,7 +53,7 @@ namespace Dm10
             // Frame layout is command, length 2, address, data, check byte.
             Byte[] requestFrame = new Byte[5];
             requestFrame[0] = WR_BYTE_INT_EEPROM;
-            requestFrame[1] = (Byte)2;
+            requestFrame[1] = 2;
             requestFrame[2] = spezAddress;
             requestFrame[3] = spezData;
             requestFrame[4] = CalcCrc(requestFrame);

@@ -83,9 +83,9 @@ namespace Beldazo.Helpers
             double valTemp = 0;
             int valInt = 0;
             this.value = spezValue;
-            this.lowByte = (byte)(0);
-            this.midByte = (byte)(0);
-            this.highByte = (byte)(0);
+            this.lowByte = 0;
+            this.midByte = 0;
+            this.highByte = 0;
             if (this.value < 0)
             {
                 this.value *= -1;
@@ -126,15 +126,15 @@ namespace Beldazo.Helpers
             if (this.value == 0)
             {
                 // Zero gets a fixed byte pattern instead of the normal encoding.
-                this.lowByte = (byte)(90);
-                this.midByte = (byte)(124);
-                this.highByte = (byte)(0);
+                this.lowByte = 90;
+                this.midByte = 124;
+                this.highByte = 0;
             }
             // Exact powers of two have a zero fraction, so their fraction bytes are cleared.
             if (this.value == 1)
             {
-                this.lowByte = (byte)(0);
-                this.midByte = (byte)(0);
+                this.lowByte = 0;
+                this.midByte = 0;
                 this.highByte = (byte)(127 + exp);
             }
             if (sign) this.midByte = Convert.ToByte(this.midByte | 0x80);
@@ -155,7 +155,7 @@ namespace Beldazo.Helpers
         /// </summary>
         public static implicit operator float24(int value)
         {
-            return new float24((double)value);
+            return new float24(value);
         }
 
         /// <summary>

@@ -14,7 +14,7 @@ namespace Beldazo.PressureDevices
         /// <summary>
         /// Stays 1 until the constructor overwrites it from bytes 17-18.
         /// </summary>
-        private short leackageLength = (short)1;
+        private short leackageLength = 1;
         private float leackageLowerLimit = 0;
         private float leackageUpperLimit = 0;
         private byte leackageMode = 0;
@@ -89,7 +89,7 @@ namespace Beldazo.PressureDevices
             leackageUpperLimit = System.BitConverter.ToSingle(spezBytes, 12);
 
             // Mode is stored but has no getter, so callers never see it.
-            leackageMode = (byte)spezBytes[16];
+            leackageMode = spezBytes[16];
 
             //Leakage length is a 16-bit two byte value with the index 17-18
             leackageLength = System.BitConverter.ToInt16(spezBytes, 17);

@@ -62,8 +62,8 @@ namespace Beldazo.PressureDevices
         public ClassDeviceSettings(Byte[] spezBytes)
         {
             //date
-            date =UILanguageFormatter.Parse((ushort)spezBytes[0], 
-                (ushort)spezBytes[1], (ushort)(spezBytes[2] + 2000));
+            date =UILanguageFormatter.Parse(spezBytes[0], 
+                spezBytes[1], (ushort)(spezBytes[2] + 2000));
 
              //time
             this.time = DateTime.Parse(spezBytes[3].ToString("00") + UILanguageFormatter.TimeSeparator +

@@ -110,8 +110,7 @@ namespace Beldazo.PressureDevices
         /// </summary>
         public double ScaledPressure(float spezPressureInPercent)
         {
-            double scaledPressure = ((this.nominalPressureUpper - this.nominalPressureLower) * spezPressureInPercent) + this.nominalPressureLower;
-            return scaledPressure;
+            return ((this.nominalPressureUpper - this.nominalPressureLower) * spezPressureInPercent) + this.nominalPressureLower;
         }
     }
 }

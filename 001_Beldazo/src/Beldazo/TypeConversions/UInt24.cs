@@ -59,8 +59,7 @@ namespace Beldazo.TypeConversions {
         public static implicit operator UInt24(int value) {
             // A negative int becomes a large unsigned value and is then rejected by the range
             // check.
-            UInt32 spezConversionValue = (UInt32) value;
-            return new UInt24(spezConversionValue);
+            return new UInt24((UInt32) value);
         }
         
         public static implicit operator UInt24(UInt16 value) {

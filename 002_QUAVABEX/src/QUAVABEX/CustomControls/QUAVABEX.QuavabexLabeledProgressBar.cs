@@ -147,7 +147,7 @@ namespace QUAVABEX.CustomControls
                 // The label text is computed only here, so a new Factor or FormatString shows
                 // after the next Value assignment. A Factor of 0 gives infinity, or NaN for 0/0,
                 // from double division rather than an exception.
-                var tmpValue = (double)pbMain.Value / (double)factor;
+                var tmpValue = (double)pbMain.Value / factor;
                 pbMain.Text = string.Format(formatString, tmpValue);
                 labelBatteryState.Text = string.Format(formatString, tmpValue);
                 // The bar takes the width left beside the label, which may have resized to fit its

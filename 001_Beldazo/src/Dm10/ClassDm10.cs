@@ -298,7 +298,6 @@ namespace Dm10
       //test read float
       public float TestReadFloat()
       {
-        float returnValue;
         Byte[] requestFrame = new Byte[4];
         requestFrame[0] = TEST_READ_FLOAT;
         requestFrame[1] = 1;
@@ -309,8 +308,7 @@ namespace Dm10
         commandFrame = (LowLevelCommand)SendCommand(commandFrame);
 
         // Needs at least four data bytes for the single-precision value.
-        returnValue = BitConverter.ToSingle(commandFrame.Data.ToArray(), 0);
-        return returnValue;
+        return BitConverter.ToSingle(commandFrame.Data.ToArray(), 0);
       } 
 
         //reset device

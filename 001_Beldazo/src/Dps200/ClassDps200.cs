@@ -257,8 +257,6 @@ namespace Dps200
         //Test
         public float TestReadFloat()
         {
-            float fRetVal;
-
             Byte[] commandContent = new Byte[4];
             commandContent[0] = TEST_READ_FLOAT;
             commandContent[1] = 1;
@@ -268,8 +266,7 @@ namespace Dps200
             LowLevelCommand command = new LowLevelCommand(commandContent);
             command = (LowLevelCommand)SendCommand(command);
             
-            fRetVal = BitConverter.ToSingle(command.Data.ToArray(), 0);
-            return fRetVal;
+            return BitConverter.ToSingle(command.Data.ToArray(), 0);
         }  
           
         /// <summary>
